@@ -68,9 +68,13 @@ namespace rennero.cr.core
             get { return _tolerance; }
         }
 
+        /// <summary>
+        /// Tolérance de la série en texte : ToleranceSerie compte des centièmes de pourcent, donc
+        /// Tolerance050 donne "0,5 %" en français.
+        /// </summary>
         public string GetValeurTolerance()
         {
-            return "";
+            return ((int) _tolerance / 100.0).ToString(System.Globalization.CultureInfo.CurrentCulture) + " %";
         }
     }
 }

@@ -54,6 +54,38 @@ internal sealed partial class CountdownForm : Form
 		this.Licence = licence;
 	}
 
+	/// <summary>
+	/// Le Tag du minuteur porte les secondes qui restent ("10 secondes") : une de moins à chaque
+	/// tic, puis Continuer s'active.
+	/// </summary>
+	private void _Timer_Tick(object sender, System.EventArgs e)
+	{
+		int secondes = int.Parse(((string)this._Timer.Tag).Split(' ')[0]);
+		if (this.Licence != null && this.Licence.Type == TypesLicence.LICENCE_DEMO)
+		{
+			this.lblLogin.Text = Resources.txtLicenceDemo;
+		}
+		if (secondes > 0)
+		{
+			this.label4.Text = (string)this._Timer.Tag;
+			this._Timer.Tag = (secondes - 1) + " secondes";
+			return;
+		}
+		this._Timer.Enabled = false;
+		this.label4.Text = string.Empty;
+		this.btnContinue.Enabled = true;
+	}
+
+	private void btnContinue_Click(object sender, System.EventArgs e)
+	{
+		this.DialogResult = DialogResult.OK;
+	}
+
+	private void btnLogOut_Click(object sender, System.EventArgs e)
+	{
+		this.DialogResult = DialogResult.Cancel;
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && this.components != null)

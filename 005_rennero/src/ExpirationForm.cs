@@ -66,6 +66,20 @@ internal sealed partial class ExpirationForm : Form
 		}
 	}
 
+	/// <summary>
+	/// Ouvre la page de commande ; la licence reste expirée, la fenêtre se ferme sans continuer.
+	/// </summary>
+	private void btnAchatLicence_Click(object sender, System.EventArgs e)
+	{
+		rennero.common.AtlOutilsCommun.LaunchWebPage(rennero.common.AtlCommonTools.WEBSITE_RENNERO_ORDER, true);
+		this.DialogResult = DialogResult.Cancel;
+	}
+
+	private void btnFermer_Click(object sender, System.EventArgs e)
+	{
+		this.DialogResult = DialogResult.Cancel;
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && this.components != null)

@@ -16,7 +16,8 @@ namespace rennero.common.license
 	    LICENCE_PRO,
 	    LICENCE_EDUCATION,
         LICENCE_BETA,
-        LICENCE_PERSO_DON
+        LICENCE_PERSO_DON,
+        Perpetuelle
     };
     public enum TypesExpiration
     {

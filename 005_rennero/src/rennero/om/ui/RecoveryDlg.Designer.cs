@@ -133,13 +133,13 @@ namespace rennero.om.ui
 
 		private void cmdMiseAJour_Click(object e, EventArgs @as)
 		{
-            rennero.common.AtlOutilsCommun.LaunchUpdate("ATLUpdater.exe", false, "", false, true);
+            rennero.common.AtlOutilsCommun.LaunchUpdate(System.Globalization.CultureInfo.CurrentCulture.Name, false, "", false, true);
 			this.Close();
 		}
 
 		private void cmdSacOutil_Click(object e, EventArgs @as)
 		{
-			rennero.common.AtlOutilsCommun.LaunchRepair("ATLUpdater.exe", false, "", false, true);
+			rennero.common.AtlOutilsCommun.LaunchRepair(System.Globalization.CultureInfo.CurrentCulture.Name, false, "", false, true);
 			this.Close();
 		}
 

@@ -1,0 +1,142 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Reflection.Emit;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using rennero.common;
+using rennero.common.checker;
+using rennero.common.license;
+using Xunit;
+
+namespace Rennero.Tests
+{
+    public class CommunTests
+    {
+        [Fact]
+        public void LaVerificationDeLicenceChoisitSaFenetre()
+        {
+            LicenceSystem licence = new LicenceSystem();
+            Assert.Equal(TypesLicence.LicenceAucune, licence.Type);
+            using (Form fenetre = licence.ChoisirFenetreDemarrage())
+            {
+                Assert.Equal("CountdownForm", fenetre.GetType().Name);
+            }
+
+            licence.Type = TypesLicence.LICENCE_PRO;
+            Assert.Null(licence.ChoisirFenetreDemarrage());
+
+            licence.Expiration = TypesExpiration.EXPIRATION_DATE;
+            licence.ExpirationDate = DateTime.Now.AddDays(-1);
+            using (Form fenetre = licence.ChoisirFenetreDemarrage())
+            {
+                Assert.Equal("ExpirationForm", fenetre.GetType().Name);
+            }
+        }
+
+        [Fact]
+        public void SansLicenceLeDemarrageAttendDixSecondesAvantContinuer()
+        {
+            LicenceSystem licence = new LicenceSystem();
+            DateTime debut = DateTime.Now;
+            Ecran.CliquerDes("Quitter");
+            Assert.False(licence.VerifierDemarrage());
+
+            Ecran.CliquerDes("Continuer");
+            Assert.True(licence.VerifierDemarrage());
+            Assert.True(DateTime.Now - debut >= TimeSpan.FromSeconds(9.5));
+        }
+
+        [Fact]
+        public void LaunchUpdateLanceLOutilTrouveAvecSaLigneDeCommande()
+        {
+            string dossier = Path.GetDirectoryName(typeof(AtlOutilsCommun).Assembly.Location);
+            string outil = Path.Combine(dossier, "AtlUpdater.exe");
+            string trace = Path.Combine(dossier, "arguments.txt");
+            File.WriteAllText(outil, "#!/bin/sh\necho \"$@\" > \"" + trace + "\"\n");
+            File.Delete(trace);
+            try
+            {
+                Mono.Unix.Native.Syscall.chmod(outil, Mono.Unix.Native.FilePermissions.ACCESSPERMS);
+                Assert.Equal(outil, AtlOutilsCommun.GetUpdatePath());
+                Assert.True(AtlOutilsCommun.LaunchUpdate("fr-FR", false, "QR", true, false));
+                for (int i = 0; i < 50 && !File.Exists(trace); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.Equal("/lang:fr-FR;!:progid=QR", File.ReadAllText(trace).Trim());
+            }
+            finally
+            {
+                File.Delete(outil);
+            }
+            Assert.False(AtlOutilsCommun.LaunchUpdate("fr-FR", false, "QR", false, false));
+        }
+
+        [Fact]
+        public void LesBoitesDeMessagesRendentCeQuiAEteClique()
+        {
+            Ecran.CliquerDes("Second lien");
+            Assert.Equal(1, AtlOutilsCommun.AtlMessageBoxWarningEtLien("Principal", "Message", "Titre", "Premier lien|Second lien", IntPtr.Zero));
+
+            Ecran.CliquerDes("Fermer");
+            Assert.Equal(-1, AtlOutilsCommun.AtlMessageBoxWarningEtLien("Principal", "Message", "Titre", "Premier lien|Second lien", IntPtr.Zero));
+
+            Ecran.CliquerDes("Non");
+            Assert.Equal(DialogResult.No, AtlOutilsCommun.AtlMessageBoxQuestion("Principal", "Message", "Titre", IntPtr.Zero));
+
+            Ecran.CliquerDes("Oui");
+            Assert.Equal(DialogResult.Yes, AtlOutilsCommun.AtlMessageBoxWarningYesNo("Principal", "Message", "Titre", IntPtr.Zero));
+        }
+
+        [Theory]
+        [InlineData(3, 12300)]
+        [InlineData(25, 12250)]
+        [InlineData(123, 12123)]
+        public void GetAssemblyVersionDonneUnEntier(int build, int attendu)
+        {
+            AssemblyName nom = new AssemblyName("Version" + build);
+            nom.Version = new Version(1, 2, build);
+            AssemblyBuilder assemblage = AppDomain.CurrentDomain.DefineDynamicAssembly(nom, AssemblyBuilderAccess.Run);
+            Assert.Equal(attendu, AtlCommonTools.GetAssemblyVersion(assemblage));
+        }
+
+        [Fact]
+        public void VersionNETSeLitDansLeRegistre()
+        {
+            const string cle = @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full";
+            const string cle2 = @"SOFTWARE\Microsoft\Active Setup\Installed Components\{78705f0d-e8db-4b2d-8193-982bdda15ecd}";
+            try
+            {
+                using (RegistryKey k = Registry.LocalMachine.CreateSubKey(cle))
+                {
+                    k.SetValue("Version", "4.8.03761");
+                }
+                VerDotNet version = new VersionNET().GetVersion();
+                Assert.Equal(1, version.SP);
+
+                using (RegistryKey k = Registry.LocalMachine.CreateSubKey(cle2))
+                {
+                    k.SetValue("Version", 1, RegistryValueKind.DWord);
+                    k.SetValue("SP", 2, RegistryValueKind.DWord);
+                }
+                version = new VersionNET().GetVersion();
+                Assert.Equal(2, version.Major);
+                Assert.Equal(0, version.Minor);
+                Assert.Equal(2, version.SP);
+
+                using (RegistryKey k = Registry.LocalMachine.CreateSubKey(cle))
+                {
+                    k.SetValue("Version", "4.8-beta");
+                }
+                Assert.Throws<FormatException>(() => new VersionNET().GetVersion());
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(cle, false);
+                Registry.LocalMachine.DeleteSubKeyTree(cle2, false);
+            }
+        }
+    }
+}

@@ -70,9 +70,9 @@ namespace rennero.qr.core.notifications
             // nothing here deletes it. The atom table is shared system-wide, so every message
             // leaves an entry behind. A return of 0 means the atom could not be added.
             ushort m = GlobalAddAtom(Message);
-            // The enum member name is sent as text, so renaming a member changes what the tray
-            // window receives.
-            ushort t = GlobalAddAtom(type.ToString());
+            // The enum value is sent as its number in text, which the tray window reads back
+            // with Convert.ToInt32.
+            ushort t = GlobalAddAtom(((int)type).ToString());
             // This looks the window up by its title, with any class. If the tray application is
             // not running, the atoms stay registered and no message is sent.
             IntPtr posQR = FindWindow(null, "QR_ICONTRAY");

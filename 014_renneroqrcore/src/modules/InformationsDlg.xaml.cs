@@ -67,12 +67,12 @@ namespace rennero.qr.core.modules
         void InfosAction(object p)
         {
             // Both buttons only open web pages and leave the dialog open.
-            AtlCommonTools.LaunchWebPage(AtlCommonTools.WEBSITE_RENNERO, false);
+            AtlOutilsCommun.LaunchWebPage(AtlCommonTools.WEBSITE_RENNERO, false);
         }
 
         void AcheterAction(object p)
         {
-            AtlCommonTools.LaunchWebPage(AtlCommonTools.WEBSITE_RENNERO_ORDER, false);
+            AtlOutilsCommun.LaunchWebPage(AtlCommonTools.WEBSITE_RENNERO_ORDER, false);
         }
 
         public ICommand FermerCommand

@@ -306,7 +306,7 @@ namespace rennero.qr.core.modules
             if (erreur)
             {
                 if (AffichageMessageErreur) // si AffichageMessageErreur vaut true on affiche le message
-                    rennero.common.AtlCommonTools.AtlMessageBoxWarningEtLien(rennero.Properties.Resources.txtOutilMAJTitre, rennero.Properties.Resources.txtOutilMAJErreur, rennero.Properties.Resources.txtOutilMAJNom, rennero.Properties.Resources.txtOutilMAJErreurBtn, IntPtr.Zero);
+                    rennero.common.AtlOutilsCommun.AtlMessageBoxWarningEtLien(rennero.common.desktop.Properties.Resources.txtOutilMAJTitre, rennero.common.desktop.Properties.Resources.txtOutilMAJErreur, rennero.common.desktop.Properties.Resources.txtOutilMAJNom, rennero.common.desktop.Properties.Resources.txtOutilMAJErreurBtn, IntPtr.Zero);
             }
         }
     }

@@ -315,6 +315,8 @@ namespace rennero.qr.core.modules
             // onto.
             m_DocumentDemarrage = 0;
             m_StyleBO = 0;
+            m_DernierDocument = string.Empty;
+            m_DocumentExistant = string.Empty;
         }
         
         public void VerifData()
@@ -367,47 +369,47 @@ namespace rennero.qr.core.modules
                 #region INTERFACE
                 //// Lit si l'Icône est activée.
                 Temp_Value = (string)Temp_KeyOptionInterface.GetValue("Activer Icon Tray");
-                // The registry values are written to this instance, not to Temp_OptionsQR, which
-                // is the object returned.
+                // The registry values go to Temp_OptionsQR, the object returned, beside the XML
+                // ones.
                 if (Convert.ToInt16(Temp_Value) != 0)
-                    this.m_IconTray = true;
+                    Temp_OptionsQR.m_IconTray = true;
                 else
-                    this.m_IconTray = false;
+                    Temp_OptionsQR.m_IconTray = false;
 
                 //// Lit si les Textes dans les barres d'outil sont activés
                 Temp_Value = (string)Temp_KeyOptionInterface.GetValue("Texte barre d'outils");
                 if (Convert.ToInt16(Temp_Value) != 0)
-                    this.m_afficherTextesBO = true;
+                    Temp_OptionsQR.m_afficherTextesBO = true;
                 else
-                    this.m_afficherTextesBO = false;
+                    Temp_OptionsQR.m_afficherTextesBO = false;
 
                 //// Lit si les barres d'outils sont aplaties.
                 Temp_Value = (string)Temp_KeyOptionInterface.GetValue("Barre d'outils plates");
                 if (Convert.ToInt16(Temp_Value) != 0)
-                    this.m_afficherBOAplatie = true;
+                    Temp_OptionsQR.m_afficherBOAplatie = true;
                 else
-                    this.m_afficherBOAplatie = false;
+                    Temp_OptionsQR.m_afficherBOAplatie = false;
 
                 //// Lit si les barres d'outils Format sont affichées.
                 Temp_Value = (string)Temp_KeyOptionInterface.GetValue("Afficher barre outils Format");
                 if (Convert.ToInt16(Temp_Value) != 0)
-                    this.m_afficherBOFormat = true;
+                    Temp_OptionsQR.m_afficherBOFormat = true;
                 else
-                    this.m_afficherBOFormat = false;
+                    Temp_OptionsQR.m_afficherBOFormat = false;
 
                 //// Lit si les boites de dialogue.
                 Temp_Value = (string)Temp_KeyOptionInterface.GetValue("Aide bas des dialogues");
                 if (Convert.ToInt16(Temp_Value) != 0)
-                    this.m_afficherAstuces = true;
+                    Temp_OptionsQR.m_afficherAstuces = true;
                 else
-                    this.m_afficherAstuces = false;
+                    Temp_OptionsQR.m_afficherAstuces = false;
 
                 // Lit si les barres d'outils sont des pour-quoi-faire ou des themes_de_l'os.
                 Temp_Value = (string)Temp_KeyOptionInterface.GetValue("Style barres d'outils Thème");
                 if (Convert.ToInt16(Temp_Value) != 0)
-                    this.m_StyleBO = 1;
+                    Temp_OptionsQR.m_StyleBO = 1;
                 else
-                    this.m_StyleBO = 0;
+                    Temp_OptionsQR.m_StyleBO = 0;
                 #endregion
 
                 #region Général
@@ -415,35 +417,35 @@ namespace rennero.qr.core.modules
                 Temp_Value = (string)Temp_KeyOptionGenerale.GetValue("Document démarrage");
                 if (Convert.ToInt16(Temp_Value) == 0)
                 {
-                    this.m_DocumentDemarrage = 0;
+                    Temp_OptionsQR.m_DocumentDemarrage = 0;
                 }
                 else if (Convert.ToInt16(Temp_Value) == 1)
                 {
-                    this.m_DocumentDemarrage = 1;
+                    Temp_OptionsQR.m_DocumentDemarrage = 1;
                 }
                 else
                 {
-                    this.m_DocumentDemarrage = 2;
+                    Temp_OptionsQR.m_DocumentDemarrage = 2;
                 }
 
-                this.m_DernierDocument = (string)Temp_KeyOptionGenerale.GetValue("Dernier document ouvert");
-                this.m_DocumentExistant = (string)Temp_KeyOptionGenerale.GetValue("Document existant");
+                Temp_OptionsQR.m_DernierDocument = (string)Temp_KeyOptionGenerale.GetValue("Dernier document ouvert");
+                Temp_OptionsQR.m_DocumentExistant = (string)Temp_KeyOptionGenerale.GetValue("Document existant");
                 #endregion
 
                 #region Dépannage
                 // Lit si il faut vérifier configuration
                 Temp_Value = (string)Temp_KeyOptionDepannage.GetValue("Vérifier configuration");
                 if (Convert.ToInt16(Temp_Value) != 0)
-                    this.m_CheckConfig = true;
+                    Temp_OptionsQR.m_CheckConfig = true;
                 else
-                    this.m_CheckConfig = false;
+                    Temp_OptionsQR.m_CheckConfig = false;
 
                 // Lit si il faut vérifier mises à jour.
                 Temp_Value = (string)Temp_KeyOptionDepannage.GetValue("Vérifier Mises à jour");
                 if (Convert.ToInt16(Temp_Value) != 0)
-                    this.m_Update = true;
+                    Temp_OptionsQR.m_Update = true;
                 else
-                    this.m_Update = false;
+                    Temp_OptionsQR.m_Update = false;
                 #endregion
             }
             catch
@@ -472,7 +474,7 @@ namespace rennero.qr.core.modules
             catch (Exception)
             {
                 // An XML failure shows a warning but does not stop the registry save below.
-                AtlCommonTools.AtlMessageBoxWarning(desktop.Properties.Resources.txtErreurEnreConfigTitre, desktop.Properties.Resources.txtErreurEnreConfig, desktop.Properties.Resources._ApplicationName, IntPtr.Zero);
+                AtlOutilsCommun.AtlMessageBoxWarning(desktop.Properties.Resources.txtErreurEnreConfigTitre, desktop.Properties.Resources.txtErreurEnreConfig, desktop.Properties.Resources._ApplicationName, IntPtr.Zero);
             }
 
             try
@@ -511,10 +513,11 @@ namespace rennero.qr.core.modules
                 #endregion
 
                 #region Général
-                // SetValue throws on a null value, so an unset last document aborts the rest of
-                // this block.
+                // SetValue throws on a null value, so a last document that the registry did not
+                // hold aborts the rest of this block.
                 Temp_KeyOptionGenerale.SetValue("Dernier document ouvert", m_DernierDocument);
-                // Also a DWORD, so reading it back as a string in Ouvrir throws.
+                // A uint is not an Int32, so SetValue stores it as a string, which Ouvrir reads
+                // back.
                 Temp_KeyOptionGenerale.SetValue("Document démarrage", m_DocumentDemarrage);
                 Temp_KeyOptionGenerale.SetValue("Document existant", m_DocumentExistant);
                 #endregion

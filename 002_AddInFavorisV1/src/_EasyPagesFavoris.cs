@@ -13,9 +13,6 @@ namespace AddIn.FavorisV1
         public override IList<InfosElementLibrary> ImportListe(string cheminFichier)
         {
             List<InfosElementLibrary> maliste = new List<InfosElementLibrary>();
-            // Declared outside the loop, so an entry with no "chemin" child takes the previous
-            // entry's path, or an empty path if it is the first.
-            string chemin = "";
             try
             {
                 
@@ -34,6 +31,8 @@ namespace AddIn.FavorisV1
                         // Any child element of the root counts as one entry, whatever its name, so
                         // an element that is not "quiz" still adds one.
                         XmlNodeList liste = nd.ChildNodes;
+                        // An entry with no "chemin" child gets an empty path.
+                        string chemin = "";
                         
                         foreach (XmlNode quid in liste)
                         {

@@ -72,7 +72,7 @@ namespace rennero.qr.core.library
         /// </summary>
         /// <param name="id"></param>
         /// <param name="nomFichier"></param>
-        public void ImportListe(string id, string nomFichier)
+        public void ImportListe(string id, string nomFichier = null)
         {
             if (addInToUse == null || idToUse != id)
             {

@@ -106,7 +106,7 @@ namespace rennero.qr.core.library
             string txtSupprimerTexte = Resources.txtTexteSupprimer; ;
             string txtSupprimerTitre = Resources.txtTitreSupprimer;
 
-            DialogResult supprimerMessageReponse = AtlCommonTools.AtlMessageBoxQuestion(txtSupprimerTexte, txtSupprimerMessage, txtSupprimerTitre, IntPtr.Zero);
+            DialogResult supprimerMessageReponse = AtlOutilsCommun.AtlMessageBoxQuestion(txtSupprimerTexte, txtSupprimerMessage, txtSupprimerTitre, IntPtr.Zero);
             if (supprimerMessageReponse == System.Windows.Forms.DialogResult.Yes)
             {
                 m_library.SupprimerElement(_currentItem);

@@ -67,7 +67,7 @@ namespace rennero.qr.quickaccess
             notifyIcon1.BalloonTipIcon = ToolTipIcon.Info;
             notifyIcon1.Icon = Resources.IconTray;
 
-            if (Program.m_License.Type == TypesLicence.Pro)
+            if (Program.m_License.Type == TypesLicence.LICENCE_PRO)
             {
                 notifyIcon1.BalloonTipText = Resources.txtBalloonPerso;
             }
@@ -86,7 +86,7 @@ namespace rennero.qr.quickaccess
                 Program.m_Options.m_PremierDemarrageIconTray = false;
                 Program.m_Options.Enregistrer();
             }
-            else if (Program.m_License.Type  == TypesLicence.Pro)
+            else if (Program.m_License.Type  == TypesLicence.LICENCE_PRO)
             {
                 DateTime maintenant = System.DateTime.Now;
 
@@ -177,7 +177,7 @@ namespace rennero.qr.quickaccess
 
         /// <summary>
         /// Two private messages from the suite: 41253 hides the icon and closes the form, and 41254
-        /// shows a balloon whose text and icon type come from global atoms passed in LParam.
+        /// shows a balloon whose text (LParam) and icon type (WParam) come from global atoms.
         /// </summary>
         protected override void WndProc(ref System.Windows.Forms.Message message)
         {
@@ -200,14 +200,14 @@ namespace rennero.qr.quickaccess
                 GlobalDeleteAtom(atomMessage);
 
                 StringBuilder atomNameIconStringBuilder = new StringBuilder(10);
-                UInt16 atomIcon = (UInt16)(message.LParam.ToInt32());
+                UInt16 atomIcon = (UInt16)(message.WParam.ToInt32());
                 GlobalGetAtomName(atomIcon, atomNameIconStringBuilder, 10);
                 GlobalDeleteAtom(atomIcon);
 
                 notifyIcon1.Visible = true;
                 notifyIcon1.BalloonTipTitle = Resources._ApplicationName;
 
-                TypesNotifications valeur = TypesNotifications.INFORMATION;
+                TypesNotifications valeur = TypesNotifications.notification_information;
 
                 try
                 {
@@ -220,13 +220,13 @@ namespace rennero.qr.quickaccess
 
                 switch (valeur)
                 {
-                    case TypesNotifications.INFORMATION:
+                    case TypesNotifications.notification_information:
                         notifyIcon1.BalloonTipIcon = ToolTipIcon.Info;
                         break;
-                    case TypesNotifications.ERREUR:
+                    case TypesNotifications.notification_erreur:
                         notifyIcon1.BalloonTipIcon = ToolTipIcon.Error;
                         break;
-                    case TypesNotifications.AVERTISSEMENT:
+                    case TypesNotifications.notification_avertissement:
                         notifyIcon1.BalloonTipIcon = ToolTipIcon.Warning;
                         break;
                 }
@@ -239,13 +239,13 @@ namespace rennero.qr.quickaccess
 
         private void menuLancerQR_Click(object sender, EventArgs e)
         {
-            Program.m_Modules.LancerModule(TypesModules.OUTILDEFORMATION, true, true, "");
+            Program.m_Modules.LancerModule(TypesModules.Module_Launcher, true, true, "");
         }
 
         private void menuOptions_Click(object sender, EventArgs e)
         {
             // Options are reloaded first so the pages edit the stored values.
-            Program.m_Options.Ouvrir();
+            Program.m_Options = Program.m_Options.Ouvrir();
 
             AtlOptionsDlg dialog = new AtlOptionsDlg();
 

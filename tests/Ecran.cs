@@ -20,7 +20,7 @@ namespace Rennero.Tests
             {
                 foreach (Form fenetre in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    Control cible = Trouver(fenetre, texte);
+                    System.Windows.Forms.Control cible = Trouver(fenetre, texte);
                     if (cible != null)
                     {
                         minuteur.Stop();
@@ -32,15 +32,15 @@ namespace Rennero.Tests
             minuteur.Start();
         }
 
-        private static Control Trouver(Control parent, string texte)
+        private static System.Windows.Forms.Control Trouver(System.Windows.Forms.Control parent, string texte)
         {
-            foreach (Control enfant in parent.Controls)
+            foreach (System.Windows.Forms.Control enfant in parent.Controls)
             {
                 if (enfant is IButtonControl && enfant.Visible && enfant.Enabled && enfant.Text.Contains(texte))
                 {
                     return enfant;
                 }
-                Control trouve = Trouver(enfant, texte);
+                System.Windows.Forms.Control trouve = Trouver(enfant, texte);
                 if (trouve != null)
                 {
                     return trouve;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Hote.Vue;
 using System.Windows;
 using System.Windows.Input;
-using Hote.ImportExportLibrary.vue;
 using rennero.common;
 using System.Threading;
 using System.Globalization;
@@ -83,19 +82,19 @@ namespace rennero.qr.launcher.vm
 
         private void ExecuterDesignerAction(object p)
         {
-            _modules.LancerModule(TypesModules.DESIGNER, true, true, "");
+            _modules.LancerModule(TypesModules.Module_Designer, true, true, "");
         }
 
         private void ExecuterResultatsAction(object p)
         {
-            _modules.LancerModule(TypesModules.RESULTATS, true, true, "");
+            _modules.LancerModule(TypesModules.Module_Students, true, true, "");
         }
 
         private void ExecuterUpdaterAction(object p)
         {
             // The updater receives the current thread's culture name, for example "fr-FR", so it
             // starts in the user's language.
-            AtlCommonTools.LaunchUpdate(Thread.CurrentThread.CurrentCulture.ToString(), false, "Click'n'Study", false, true);
+            AtlOutilsCommun.LaunchUpdate(Thread.CurrentThread.CurrentCulture.ToString(), false, "Click'n'Study", false, true);
         }
 
        
@@ -104,9 +103,9 @@ namespace rennero.qr.launcher.vm
             // Only the exact culture name "en-US" gets the English page; every other culture,
             // including other English ones such as "en-GB", gets the French page.
             if (CultureInfo.CurrentCulture.Name == "en-US")
-                AtlCommonTools.LaunchWebPage(AtlCommonTools.WEBSITE_RENNERO_FACEBOOK_EN, true);
+                AtlOutilsCommun.LaunchWebPage(AtlCommonTools.WEBSITE_RENNERO_FACEBOOK_EN, true);
             else
-                AtlCommonTools.LaunchWebPage(AtlCommonTools.WEBSITE_RENNERO_FACEBOOK_FR, true);
+                AtlOutilsCommun.LaunchWebPage(AtlCommonTools.WEBSITE_RENNERO_FACEBOOK_FR, true);
         }
 
 

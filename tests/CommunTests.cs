@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Reflection.Emit;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using rennero.common;
@@ -52,20 +51,13 @@ namespace Rennero.Tests
         public void LaunchUpdateLanceLOutilTrouveAvecSaLigneDeCommande()
         {
             string dossier = Path.GetDirectoryName(typeof(AtlOutilsCommun).Assembly.Location);
-            string outil = Path.Combine(dossier, "AtlUpdater.exe");
-            string trace = Path.Combine(dossier, "arguments.txt");
-            File.WriteAllText(outil, "#!/bin/sh\necho \"$@\" > \"" + trace + "\"\n");
-            File.Delete(trace);
+            string outil = QrCoreTests.EcrireProgramme(dossier, "AtlUpdater.exe");
+            File.Delete(Path.Combine(dossier, "arguments.txt"));
             try
             {
-                Mono.Unix.Native.Syscall.chmod(outil, Mono.Unix.Native.FilePermissions.ACCESSPERMS);
                 Assert.Equal(outil, AtlOutilsCommun.GetUpdatePath());
                 Assert.True(AtlOutilsCommun.LaunchUpdate("fr-FR", false, "QR", true, false));
-                for (int i = 0; i < 50 && !File.Exists(trace); i++)
-                {
-                    Thread.Sleep(100);
-                }
-                Assert.Equal("/lang:fr-FR;!:progid=QR", File.ReadAllText(trace).Trim());
+                Assert.Equal("/lang:fr-FR;!:progid=QR", QrCoreTests.LireArguments(dossier));
             }
             finally
             {

@@ -14,7 +14,7 @@ namespace Rennero.Tests
         public void MainViewModelListeLesRecentsEtLanceLesModules()
         {
             string dossier = QrCoreTests.NouveauDossier();
-            string bin = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(LauncherTests).Assembly.Location), "..", "..", "bin"));
+            string bin = QrCoreTests.DossierBin();
             string avant = Environment.CurrentDirectory;
             string recent = Path.Combine(dossier, "quiz.qrf");
             File.WriteAllText(recent, "");

@@ -18,7 +18,7 @@ namespace Rennero.Tests
 
         public LibraryTests()
         {
-            Environment.CurrentDirectory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(LibraryTests).Assembly.Location), "..", "..", "bin"));
+            Environment.CurrentDirectory = QrCoreTests.DossierBin();
         }
 
         public void Dispose()

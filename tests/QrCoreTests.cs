@@ -32,6 +32,14 @@ namespace Rennero.Tests
             return File.ReadAllText(trace).Trim();
         }
 
+        /// <summary>
+        /// Le dossier bin/ de la racine, où la suite et son pipeline (Plugins) sont construits.
+        /// </summary>
+        internal static string DossierBin()
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(QrCoreTests).Assembly.Location), "..", "..", "bin"));
+        }
+
         internal static string NouveauDossier()
         {
             string dossier = Path.Combine(Path.GetTempPath(), "rennero-" + Guid.NewGuid().ToString("N"));

@@ -67,7 +67,7 @@ namespace Rennero.Tests
         [Fact]
         public void LesMenusSeConstruisentDepuisLesLibrairies()
         {
-            string bin = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(QuickAccessTests).Assembly.Location), "..", "..", "bin"));
+            string bin = QrCoreTests.DossierBin();
             string favoris = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "favoris.xml");
             string avant = Environment.CurrentDirectory;
             File.WriteAllText(favoris, "<favoris><quiz><chemin>/q/maths.qrf</chemin></quiz></favoris>");

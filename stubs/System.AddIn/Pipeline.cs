@@ -313,16 +313,18 @@ namespace System.AddIn.Hosting
             if (Rebuild(pipelineRootFolderPath).Length > 0)
                 return jetons;
             Resoudre(pipelineRootFolderPath);
+            List<Type> adaptateursAddIn = Types(pipelineRootFolderPath, "AddInSideAdapters");
+            List<Type> addIns = Types(pipelineRootFolderPath, "AddIns");
 
             foreach (Type adaptateurHote in Types(pipelineRootFolderPath, "HostSideAdapters").Where(t => Marque(t, typeof(HostAdapterAttribute)) && hostViewOfAddIn.IsAssignableFrom(t)))
             {
                 foreach (Type contrat in Parametres(adaptateurHote).Where(t => Marque(t, typeof(AddInContractAttribute))))
                 {
-                    foreach (Type adaptateurAddIn in Types(pipelineRootFolderPath, "AddInSideAdapters").Where(t => Marque(t, typeof(AddInAdapterAttribute)) && contrat.IsAssignableFrom(t)))
+                    foreach (Type adaptateurAddIn in adaptateursAddIn.Where(t => Marque(t, typeof(AddInAdapterAttribute)) && contrat.IsAssignableFrom(t)))
                     {
                         foreach (Type vueAddIn in Parametres(adaptateurAddIn).Where(t => Marque(t, typeof(AddInBaseAttribute))))
                         {
-                            foreach (Type addIn in Types(pipelineRootFolderPath, "AddIns").Where(t => Marque(t, typeof(AddInAttribute)) && vueAddIn.IsAssignableFrom(t) && !t.IsAbstract))
+                            foreach (Type addIn in addIns.Where(t => Marque(t, typeof(AddInAttribute)) && vueAddIn.IsAssignableFrom(t) && !t.IsAbstract))
                             {
                                 jetons.Add(new AddInToken(addIn, adaptateurAddIn, adaptateurHote));
                             }
@@ -343,7 +345,7 @@ namespace System.AddIn.Hosting
             return type.GetConstructors().Where(c => c.GetParameters().Length == 1).Select(c => c.GetParameters()[0].ParameterType);
         }
 
-        private static IEnumerable<Type> Types(string racine, string segment)
+        private static List<Type> Types(string racine, string segment)
         {
             List<Type> types = new List<Type>();
             foreach (string fichier in Directory.GetFiles(Path.Combine(racine, segment), "*.dll", SearchOption.AllDirectories))

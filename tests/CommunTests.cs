@@ -67,6 +67,24 @@ namespace Rennero.Tests
         }
 
         [Fact]
+        public void LaLigneDeCommandeDesOutilsSeRelitAvecOuSansGuillemets()
+        {
+            string ligne = "/lang:fr-CA;!:pid=\"rennero:ID=QR:0.42\":progid=\"QR\":fichier=\"C:\\maj.xml\"";
+            Assert.Equal("fr-CA", AtlOutilsCommun.LireLangue(ligne));
+            Assert.Equal("rennero:ID=QR:0.42", AtlOutilsCommun.LireParametre(ligne, "pid"));
+            Assert.Equal("QR", AtlOutilsCommun.LireParametre(ligne, "progid"));
+            Assert.Equal("C:\\maj.xml", AtlOutilsCommun.LireParametre(ligne, "fichier"));
+
+            // Windows retire les guillemets : chaque valeur s'arrête au paramètre suivant
+            ligne = "/lang:fr-FR;:progid=Click'n'Study:fichier=C:\\maj.xml:trace=1";
+            Assert.Equal("Click'n'Study", AtlOutilsCommun.LireParametre(ligne, "progid"));
+            Assert.Equal("C:\\maj.xml", AtlOutilsCommun.LireParametre(ligne, "fichier"));
+            Assert.Equal("1", AtlOutilsCommun.LireParametre(ligne, "trace"));
+            Assert.Null(AtlOutilsCommun.LireParametre(ligne, "pid"));
+            Assert.Null(AtlOutilsCommun.LireLangue(":progid=QR"));
+        }
+
+        [Fact]
         public void LesBoitesDeMessagesRendentCeQuiAEteClique()
         {
             Ecran.CliquerDes("Second lien");

@@ -6,6 +6,7 @@ using System.IO;
 using log4net;
 using System.Runtime.InteropServices;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PSTaskDialog;
 using Properties = rennero.common.desktop.Properties;
@@ -321,6 +322,27 @@ namespace rennero.common
 
                 }
             }
+        }
+
+        /// <summary>
+        /// Lit la culture de la ligne de commande que bâtissent LaunchUpdate et LaunchRepair
+        /// ("/lang:fr-FR;..."), ou null quand elle manque.
+        /// </summary>
+        public static string LireLangue(string ligneCommande)
+        {
+            Match resultat = Regex.Match(ligneCommande, "/lang:([^;]*);");
+            return resultat.Success ? resultat.Groups[1].Value : null;
+        }
+
+        /// <summary>
+        /// Lit le paramètre :nom="valeur" de cette ligne, sans ses guillemets, ou null quand il
+        /// manque. Windows retire les guillemets des arguments : la valeur s'arrête alors au
+        /// paramètre suivant.
+        /// </summary>
+        public static string LireParametre(string ligneCommande, string nom)
+        {
+            Match resultat = Regex.Match(ligneCommande, ":" + Regex.Escape(nom) + "=(\"[^\"]*\"|.*?(?=:\\w+=|$))");
+            return resultat.Success ? resultat.Groups[1].Value.Trim('"') : null;
         }
 
         /// <summary>

@@ -1,0 +1,9 @@
+/// <summary>
+/// Statut d'une recherche de mises à jour, rendu par StatusCallback.
+/// </summary>
+public enum StatutMAJ
+{
+    EnCours,
+    Terminee,
+    Erreur
+}

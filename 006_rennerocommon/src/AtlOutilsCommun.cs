@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Diagnostics;
 using Microsoft.Win32;
@@ -322,6 +323,37 @@ namespace rennero.common
 
                 }
             }
+        }
+
+        /// <summary>
+        /// Les programmes de la suite installés sur ce poste, tels que leur installation les inscrit
+        /// au registre : une clé par programme sous CLE_RENNERO, avec InstallPath. Rend, par nom de
+        /// clé (sans tenir compte de la casse), la valeur nomValeur de la clé ("" quand elle manque).
+        /// </summary>
+        public static Dictionary<string, string> LireInstallations(string nomValeur)
+        {
+            Dictionary<string, string> installations = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            using (RegistryKey cleRennero = Registry.LocalMachine.OpenSubKey(CLE_RENNERO))
+            {
+                if (cleRennero == null)
+                {
+                    return installations;
+                }
+
+                foreach (string nom in cleRennero.GetSubKeyNames())
+                {
+                    using (RegistryKey cleProgramme = cleRennero.OpenSubKey(nom))
+                    {
+                        // Une clé sans InstallPath (réglages seuls) n'est pas une installation.
+                        if (cleProgramme != null && !string.IsNullOrEmpty(cleProgramme.GetValue("InstallPath") as string))
+                        {
+                            installations[nom] = cleProgramme.GetValue(nomValeur, string.Empty).ToString();
+                        }
+                    }
+                }
+            }
+
+            return installations;
         }
 
         /// <summary>

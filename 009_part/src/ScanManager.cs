@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Microsoft.Win32;
 using rennero.common;
 
 /// <summary>
@@ -31,8 +30,8 @@ public class InstallEnvironment
 }
 
 /// <summary>
-///     Trouve les installations telles que la suite les inscrit au registre : une clé par
-///     produit sous HKLM\SOFTWARE\LaSoftwareRennero, dont InstallPath est le programme installé.
+///     Trouve les installations telles que la suite les inscrit au registre
+///     (AtlOutilsCommun.LireInstallations) : InstallPath est le programme installé.
 /// </summary>
 public class ScanManager
 {
@@ -45,28 +44,11 @@ public class ScanManager
     public void SelectInstallForPackageProduct(string pCode, string pSerialNumber)
     {
         m_environments.Clear();
-        using (RegistryKey cleRennero = Registry.LocalMachine.OpenSubKey(AtlOutilsCommun.CLE_RENNERO))
+        foreach (KeyValuePair<string, string> installation in AtlOutilsCommun.LireInstallations("InstallPath"))
         {
-            if (cleRennero == null)
+            if (string.IsNullOrEmpty(pCode) || string.Equals(installation.Key, pCode, StringComparison.OrdinalIgnoreCase))
             {
-                return;
-            }
-
-            foreach (string nom in cleRennero.GetSubKeyNames())
-            {
-                if (!string.IsNullOrEmpty(pCode) && !string.Equals(nom, pCode, StringComparison.OrdinalIgnoreCase))
-                {
-                    continue;
-                }
-
-                using (RegistryKey cleProduit = cleRennero.OpenSubKey(nom))
-                {
-                    string programme = cleProduit == null ? null : cleProduit.GetValue("InstallPath") as string;
-                    if (!string.IsNullOrEmpty(programme))
-                    {
-                        m_environments.Add(new InstallEnvironment(nom, Path.GetDirectoryName(programme)));
-                    }
-                }
+                m_environments.Add(new InstallEnvironment(installation.Key, Path.GetDirectoryName(installation.Value)));
             }
         }
     }

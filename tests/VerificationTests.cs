@@ -201,9 +201,10 @@ namespace Rennero.Tests
                     verification.CheckJavaTjb() && verification.CheckLicense() && verification.CheckJarFile());
                 Assert.Equal(0, verification.GetError());
 
-                verification = Verifier(dossier, "Files=absent.txt", "DatabaseFiles=absent.db", "PolicyJava=absent.policy", "JavaTjb=absent.exe", "License=vide.lic", "JarFile=faux.jar");
+                verification = Verifier(dossier, "Files=absent.txt", "Files=a.txt|4", "DatabaseFiles=absent.db", "PolicyJava=absent.policy", "JavaTjb=absent.exe", "License=vide.lic", "JarFile=faux.jar");
                 Assert.False(verification.CheckFiles() || verification.CheckDatabaseFiles() || verification.CheckPolicyJava() ||
                     verification.CheckJavaTjb() || verification.CheckLicense() || verification.CheckJarFile());
+                Assert.Equal(1, verification.GetError());
 
                 verification = Verifier(dossier, "Files=a.txt|4");
                 Assert.True(verification.CheckFiles());

@@ -38,9 +38,12 @@ public class RuleOutcome
         return Path.Combine(m_checker.GetFolder(), Environment.ExpandEnvironmentVariables(pValeur));
     }
 
+    /// <summary>
+    ///     Chaque ligne déclarée est vérifiée, quelle que soit sa place, même après un échec.
+    /// </summary>
     private bool Tous(IssueKind pKind, Func<string, bool> pTest)
     {
-        return m_checker.GetRules(pKind).All(pTest);
+        return m_checker.GetRules(pKind).Count(v => !pTest(v)) == 0;
     }
 
     public bool CheckDatabaseFiles()
@@ -65,8 +68,8 @@ public class RuleOutcome
     }
 
     /// <summary>
-    ///     Les fichiers déclarés existent ; ceux dont la taille est déclarée sont ouverts et mesurés
-    ///     (GetError).
+    ///     Les fichiers déclarés existent ; chacun de ceux qui existent est ouvert, et sa taille,
+    ///     si elle est déclarée, comparée (GetError).
     /// </summary>
     public bool CheckFiles()
     {

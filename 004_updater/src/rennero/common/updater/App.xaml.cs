@@ -30,6 +30,13 @@ namespace rennero.common.updater
             m_bTracerMessages = AtlOutilsCommun.LireParametre(ligneCommande, "trace") == "1";
             m_recup = AtlOutilsCommun.LireParametre(ligneCommande, "recuperation") == "1";
 
+            // La boîte À propos lit le logo dans le dossier temporaire : l'écrire s'il n'y est pas.
+            string logo = System.IO.Path.GetTempPath() + "atl-logo.png";
+            if (!System.IO.File.Exists(logo))
+            {
+                updater.Properties.Resources.logo.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            }
+
             updater.MainWindow fenetre = new updater.MainWindow(AtlOutilsCommun.LireParametre(ligneCommande, "progid") ?? string.Empty);
             this.MainWindow = fenetre;
             if (!m_bSilencieux)

@@ -18,8 +18,6 @@ namespace rennero.qr.launcher.vm
 
         public RelayCommand(Action<object> executer, Predicate<object> peutExecuter)
         {
-            if (executer == null)
-                throw new ArgumentNullException("executer");
             m_executer = executer;
             m_peutExecuter = peutExecuter;
         }

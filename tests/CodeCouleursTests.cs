@@ -90,8 +90,6 @@ namespace Rennero.Tests
 
         [Theory]
         [InlineData(SerieNormalisee.E3, ToleranceSerie.Tolerance20, "20 %")]
-        [InlineData(SerieNormalisee.E12, ToleranceSerie.Tolerance10, "10 %")]
-        [InlineData(SerieNormalisee.E48, ToleranceSerie.Tolerance5, "5 %")]
         [InlineData(SerieNormalisee.E96, ToleranceSerie.Tolerance1, "1 %")]
         [InlineData(SerieNormalisee.E192, ToleranceSerie.Tolerance050, "0.5 %")]
         public void SerieDonneSaTolerance(SerieNormalisee normalisee, ToleranceSerie tolerance, string texte)

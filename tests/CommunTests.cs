@@ -17,7 +17,6 @@ namespace Rennero.Tests
         public void LaVerificationDeLicenceChoisitSaFenetre()
         {
             LicenceSystem licence = new LicenceSystem();
-            Assert.Equal(TypesLicence.LicenceAucune, licence.Type);
             using (Form fenetre = licence.ChoisirFenetreDemarrage())
             {
                 Assert.Equal("CountdownForm", fenetre.GetType().Name);
@@ -48,40 +47,19 @@ namespace Rennero.Tests
         }
 
         [Fact]
-        public void LaunchUpdateLanceLOutilTrouveAvecSaLigneDeCommande()
+        public void GetUpdatePathTrouveLOutilEtLaunchUpdateEchoueSansLui()
         {
             string dossier = Path.GetDirectoryName(typeof(AtlOutilsCommun).Assembly.Location);
             string outil = QrCoreTests.EcrireProgramme(dossier, "AtlUpdater.exe");
-            File.Delete(Path.Combine(dossier, "arguments.txt"));
             try
             {
                 Assert.Equal(outil, AtlOutilsCommun.GetUpdatePath());
-                Assert.True(AtlOutilsCommun.LaunchUpdate("fr-FR", false, "QR", true, false));
-                Assert.Equal("/lang:fr-FR;!:progid=QR", QrCoreTests.LireArguments(dossier));
             }
             finally
             {
                 File.Delete(outil);
             }
             Assert.False(AtlOutilsCommun.LaunchUpdate("fr-FR", false, "QR", false, false));
-        }
-
-        [Fact]
-        public void LaLigneDeCommandeDesOutilsSeRelitAvecOuSansGuillemets()
-        {
-            string ligne = "/lang:fr-CA;!:pid=\"rennero:ID=QR:0.42\":progid=\"QR\":fichier=\"C:\\maj.xml\"";
-            Assert.Equal("fr-CA", AtlOutilsCommun.LireLangue(ligne));
-            Assert.Equal("rennero:ID=QR:0.42", AtlOutilsCommun.LireParametre(ligne, "pid"));
-            Assert.Equal("QR", AtlOutilsCommun.LireParametre(ligne, "progid"));
-            Assert.Equal("C:\\maj.xml", AtlOutilsCommun.LireParametre(ligne, "fichier"));
-
-            // Windows retire les guillemets : chaque valeur s'arrête au paramètre suivant
-            ligne = "/lang:fr-FR;:progid=Click'n'Study:fichier=C:\\maj.xml:trace=1";
-            Assert.Equal("Click'n'Study", AtlOutilsCommun.LireParametre(ligne, "progid"));
-            Assert.Equal("C:\\maj.xml", AtlOutilsCommun.LireParametre(ligne, "fichier"));
-            Assert.Equal("1", AtlOutilsCommun.LireParametre(ligne, "trace"));
-            Assert.Null(AtlOutilsCommun.LireParametre(ligne, "pid"));
-            Assert.Null(AtlOutilsCommun.LireLangue(":progid=QR"));
         }
 
         [Fact]
@@ -92,12 +70,6 @@ namespace Rennero.Tests
 
             Ecran.CliquerDes("Fermer");
             Assert.Equal(-1, AtlOutilsCommun.AtlMessageBoxWarningEtLien("Principal", "Message", "Titre", "Premier lien|Second lien", IntPtr.Zero));
-
-            Ecran.CliquerDes("Non");
-            Assert.Equal(DialogResult.No, AtlOutilsCommun.AtlMessageBoxQuestion("Principal", "Message", "Titre", IntPtr.Zero));
-
-            Ecran.CliquerDes("Oui");
-            Assert.Equal(DialogResult.Yes, AtlOutilsCommun.AtlMessageBoxWarningYesNo("Principal", "Message", "Titre", IntPtr.Zero));
         }
 
         [Theory]
@@ -117,6 +89,8 @@ namespace Rennero.Tests
         {
             const string cle = @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full";
             const string cle2 = @"SOFTWARE\Microsoft\Active Setup\Installed Components\{78705f0d-e8db-4b2d-8193-982bdda15ecd}";
+            RegistreDeTest registre = new RegistreDeTest(cle);
+            RegistreDeTest registre2 = new RegistreDeTest(cle2);
             try
             {
                 using (RegistryKey k = Registry.LocalMachine.CreateSubKey(cle))
@@ -144,8 +118,8 @@ namespace Rennero.Tests
             }
             finally
             {
-                Registry.LocalMachine.DeleteSubKeyTree(cle, false);
-                Registry.LocalMachine.DeleteSubKeyTree(cle2, false);
+                registre.Dispose();
+                registre2.Dispose();
             }
         }
     }

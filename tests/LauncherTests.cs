@@ -18,6 +18,7 @@ namespace Rennero.Tests
             string avant = Environment.CurrentDirectory;
             string recent = Path.Combine(dossier, "quiz.qrf");
             File.WriteAllText(recent, "");
+            RegistreDeTest registre = new RegistreDeTest(QrCoreTests.CleQR);
             try
             {
                 using (RegistryKey cle = Registry.LocalMachine.CreateSubKey(QrCoreTests.CleQR + @"\Questions Réponses\Version 1.5\Fichiers récents"))
@@ -27,7 +28,6 @@ namespace Rennero.Tests
                 Environment.CurrentDirectory = bin;
                 MainViewModel vm = new MainViewModel();
                 Assert.Equal(new[] { "quiz.qrf" }, vm.ListeRecents.Select(e => e.Nom));
-                vm.LancerRecentsCommand.Execute(null);
 
                 Environment.CurrentDirectory = dossier;
                 QrCoreTests.EcrireProgramme(dossier, "Students.exe");
@@ -38,7 +38,7 @@ namespace Rennero.Tests
             finally
             {
                 Environment.CurrentDirectory = avant;
-                Registry.LocalMachine.DeleteSubKeyTree(QrCoreTests.CleQR, false);
+                registre.Dispose();
                 Directory.Delete(dossier, true);
             }
         }

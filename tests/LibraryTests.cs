@@ -15,6 +15,7 @@ namespace Rennero.Tests
         private const string CleRecents = @"SOFTWARE\Apps LORRATIX\Questions Réponses\Version 1.5\Fichiers récents";
         private readonly string _avant = Environment.CurrentDirectory;
         private readonly string _dossier = QrCoreTests.NouveauDossier();
+        private readonly RegistreDeTest _registre = new RegistreDeTest(QrCoreTests.CleQR);
 
         public LibraryTests()
         {
@@ -25,7 +26,7 @@ namespace Rennero.Tests
         {
             Environment.CurrentDirectory = _avant;
             Directory.Delete(_dossier, true);
-            Registry.LocalMachine.DeleteSubKeyTree(QrCoreTests.CleQR, false);
+            _registre.Dispose();
         }
 
         private string Ecrire(string nom, string contenu)

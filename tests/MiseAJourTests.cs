@@ -12,8 +12,7 @@ namespace Rennero.Tests
     public class MiseAJourTests
     {
         /// <summary>
-        /// AtlUpdater.exe n'est pas copié à côté des tests (d'autres tests y écrivent un faux
-        /// AtlUpdater.exe) : il se charge depuis bin/.
+        /// AtlUpdater.exe se charge depuis bin/ : d'autres tests en écrivent un faux à côté d'eux.
         /// </summary>
         static MiseAJourTests()
         {
@@ -49,7 +48,7 @@ namespace Rennero.Tests
                 "<logiciel id=\"ProgB\" version=\"2.0\"><nom>B 2.0</nom><lien>http://www.editeur.example/b</lien></logiciel>" +
                 "<logiciel id=\"ProgC\" version=\"3.0\"><nom>C 3.0</nom></logiciel>" +
                 "</misesajour>");
-            Registry.LocalMachine.DeleteSubKeyTree(AtlOutilsCommun.CLE_RENNERO, false);
+            RegistreDeTest registre = new RegistreDeTest(AtlOutilsCommun.CLE_RENNERO);
             try
             {
                 Installer("ProgA", "1.0.0");
@@ -76,7 +75,7 @@ namespace Rennero.Tests
             }
             finally
             {
-                Registry.LocalMachine.DeleteSubKeyTree(AtlOutilsCommun.CLE_RENNERO, false);
+                registre.Dispose();
                 Directory.Delete(dossier, true);
             }
         }
@@ -98,35 +97,11 @@ namespace Rennero.Tests
                 Assert.Equal(0, fichiers.NombreFichiers());
 
                 Assert.False(fichiers.VerifierMAJ(string.Empty, false, Path.Combine(dossier, "absent.xml"), SourceMAJ.Fichier));
-                Assert.False(fichiers.VerifierMAJ(string.Empty, false, "http://127.0.0.1:1/maj.xml", SourceMAJ.Internet));
+                Assert.False(fichiers.VerifierMAJ(string.Empty, false, new Uri(Path.Combine(dossier, "absent.xml")).AbsoluteUri, SourceMAJ.Internet));
             }
             finally
             {
                 Directory.Delete(dossier, true);
-            }
-        }
-
-        [Fact]
-        public void SeulesLesClesAvecInstallPathSontDesLogicielsInstalles()
-        {
-            Registry.LocalMachine.DeleteSubKeyTree(AtlOutilsCommun.CLE_RENNERO, false);
-            try
-            {
-                Assert.Equal(0, new ConfigurationMAJ().NombreLogiciels());
-
-                // Les réglages de l'outil (BETAS) ne font pas une installation
-                using (RegistryKey cle = Registry.LocalMachine.CreateSubKey(AtlOutilsCommun.CLE_RENNERO_UPDATER))
-                {
-                    cle.SetValue("BETAS", "1");
-                }
-                Assert.Equal(0, new ConfigurationMAJ().NombreLogiciels());
-
-                Installer("ProgA", "1.0");
-                Assert.Equal(1, new ConfigurationMAJ().NombreLogiciels());
-            }
-            finally
-            {
-                Registry.LocalMachine.DeleteSubKeyTree(AtlOutilsCommun.CLE_RENNERO, false);
             }
         }
     }

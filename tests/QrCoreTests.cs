@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Microsoft.Win32;
@@ -18,7 +19,7 @@ namespace Rennero.Tests
         {
             string chemin = Path.Combine(dossier, nom);
             File.WriteAllText(chemin, "#!/bin/sh\necho \"$@\" > \"" + Path.Combine(dossier, "arguments.txt") + "\"\n");
-            Mono.Unix.Native.Syscall.chmod(chemin, Mono.Unix.Native.FilePermissions.ACCESSPERMS);
+            Process.Start("chmod", "+x \"" + chemin + "\"").WaitForExit();
             return chemin;
         }
 
@@ -107,9 +108,12 @@ namespace Rennero.Tests
         {
             string dossier = NouveauDossier();
             string fichier = Path.Combine(dossier, "optionsqr.xml");
+            RegistreDeTest registre = new RegistreDeTest(CleQR);
             Registry.LocalMachine.CreateSubKey(CleQR).Close();
             try
             {
+                // Un fichier du dossier, pour qu'OptionsQR ne prenne pas celui d'Application Data
+                File.WriteAllText(fichier, string.Empty);
                 OptionsQR options = new OptionsQR(fichier);
                 options.m_PremierPlan = true;
                 options.m_Langue = "es-ES";
@@ -130,7 +134,7 @@ namespace Rennero.Tests
             }
             finally
             {
-                Registry.LocalMachine.DeleteSubKeyTree(CleQR, false);
+                registre.Dispose();
                 Directory.Delete(dossier, true);
             }
         }
@@ -162,7 +166,8 @@ namespace Rennero.Tests
         {
             string appdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Rennero");
             string repli = Path.Combine(appdata, "optionsqr.xml");
-            File.Delete(repli);
+            string avant = File.Exists(repli) ? File.ReadAllText(repli) : null;
+            RegistreDeTest registre = new RegistreDeTest(CleQR);
             try
             {
                 OptionsQR options = new OptionsQR(Path.Combine(NouveauDossier(), "absent", "optionsqr.xml"));
@@ -173,7 +178,12 @@ namespace Rennero.Tests
             }
             finally
             {
+                registre.Dispose();
                 File.Delete(repli);
+                if (avant != null)
+                {
+                    File.WriteAllText(repli, avant);
+                }
             }
         }
 
@@ -184,6 +194,7 @@ namespace Rennero.Tests
         public void OuvrirTraduitLesValeursDuRegistre(string document, uint attendu, string style, uint styleAttendu, string icone, bool iconeAttendue)
         {
             string dossier = NouveauDossier();
+            RegistreDeTest registre = new RegistreDeTest(CleQR);
             try
             {
                 using (RegistryKey version = Registry.LocalMachine.CreateSubKey(CleQR + @"\Questions Réponses\Version 1.5"))
@@ -200,7 +211,7 @@ namespace Rennero.Tests
             }
             finally
             {
-                Registry.LocalMachine.DeleteSubKeyTree(CleQR, false);
+                registre.Dispose();
                 Directory.Delete(dossier, true);
             }
         }

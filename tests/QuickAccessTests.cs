@@ -51,16 +51,19 @@ namespace Rennero.Tests
         public void InstallerEtDesinstallerReglentLeDemarrageAvecLaSession()
         {
             const string cle = @"Software\Microsoft\Windows\CurrentVersion\Run";
-            _program.GetMethod("Installer").Invoke(null, null);
-            using (RegistryKey run = Registry.CurrentUser.OpenSubKey(cle))
+            using (new RegistreDeTest(cle, Registry.CurrentUser))
             {
-                Assert.EndsWith(".exe\"", (string)run.GetValue("QuickAccess"));
-            }
-            _program.GetMethod("Desinstaller").Invoke(null, null);
-            _program.GetMethod("Desinstaller").Invoke(null, null);
-            using (RegistryKey run = Registry.CurrentUser.OpenSubKey(cle))
-            {
-                Assert.Null(run.GetValue("QuickAccess"));
+                _program.GetMethod("Installer").Invoke(null, null);
+                using (RegistryKey run = Registry.CurrentUser.OpenSubKey(cle))
+                {
+                    Assert.EndsWith(".exe\"", (string)run.GetValue("QuickAccess"));
+                }
+                _program.GetMethod("Desinstaller").Invoke(null, null);
+                _program.GetMethod("Desinstaller").Invoke(null, null);
+                using (RegistryKey run = Registry.CurrentUser.OpenSubKey(cle))
+                {
+                    Assert.Null(run.GetValue("QuickAccess"));
+                }
             }
         }
 
@@ -71,7 +74,7 @@ namespace Rennero.Tests
             string favoris = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "favoris.xml");
             string avant = Environment.CurrentDirectory;
             File.WriteAllText(favoris, "<favoris><quiz><chemin>/q/maths.qrf</chemin></quiz></favoris>");
-            Registry.LocalMachine.DeleteSubKeyTree(QrCoreTests.CleQR, false);
+            RegistreDeTest registre = new RegistreDeTest(QrCoreTests.CleQR);
             try
             {
                 Environment.CurrentDirectory = bin;
@@ -80,11 +83,12 @@ namespace Rennero.Tests
                 _program.GetField("m_Modules").SetValue(null, new Modules());
                 using (Form1 form = new Form1())
                 {
-                    ToolStripMenuItem menuFavoris = (ToolStripMenuItem)typeof(Form1).GetField("menuFavoris", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    ToolStripMenuItem menuRecents = (ToolStripMenuItem)typeof(Form1).GetField("menuRecents", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    typeof(Form1).GetMethod("contextMenuStrip1_Opening", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
-                    typeof(Form1).GetMethod("ImporterFavoris", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
-                    typeof(Form1).GetMethod("ImporterRecents", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                    BindingFlags prives = BindingFlags.NonPublic | BindingFlags.Instance;
+                    ToolStripMenuItem menuFavoris = (ToolStripMenuItem)typeof(Form1).GetField("menuFavoris", prives).GetValue(form);
+                    ToolStripMenuItem menuRecents = (ToolStripMenuItem)typeof(Form1).GetField("menuRecents", prives).GetValue(form);
+                    typeof(Form1).GetMethod("contextMenuStrip1_Opening", prives).Invoke(form, new object[] { null, null });
+                    typeof(Form1).GetMethod("ImporterFavoris", prives).Invoke(form, new object[] { null, null });
+                    typeof(Form1).GetMethod("ImporterRecents", prives).Invoke(form, new object[] { null, null });
 
                     Assert.Equal(new[] { "Personnaliser...", "", "maths.qrf" }, menuFavoris.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
                     Assert.Equal("/q/maths.qrf", menuFavoris.DropDownItems[2].Tag);
@@ -95,6 +99,7 @@ namespace Rennero.Tests
             {
                 Environment.CurrentDirectory = avant;
                 File.Delete(favoris);
+                registre.Dispose();
             }
         }
     }

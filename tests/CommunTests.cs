@@ -96,25 +96,28 @@ namespace Rennero.Tests
                 using (RegistryKey k = Registry.LocalMachine.CreateSubKey(cle))
                 {
                     k.SetValue("Version", "4.8.03761");
+                    k.SetValue("SP", 0, RegistryValueKind.DWord);
                 }
                 VerDotNet version = new VersionNET().GetVersion();
-                Assert.Equal(1, version.SP);
+                Assert.Equal(4, version.Major);
+                Assert.Equal(0, version.SP);
 
+                // Une version plus ancienne, inscrite en chaîne comme d'habitude, ne passe pas devant la 4
                 using (RegistryKey k = Registry.LocalMachine.CreateSubKey(cle2))
                 {
-                    k.SetValue("Version", 1, RegistryValueKind.DWord);
+                    k.SetValue("Version", "2,0,50727,0");
                     k.SetValue("SP", 2, RegistryValueKind.DWord);
+                }
+                Assert.Equal(4, new VersionNET().GetVersion().Major);
+
+                using (RegistryKey k = Registry.LocalMachine.CreateSubKey(cle))
+                {
+                    k.DeleteValue("Version");
                 }
                 version = new VersionNET().GetVersion();
                 Assert.Equal(2, version.Major);
                 Assert.Equal(0, version.Minor);
                 Assert.Equal(2, version.SP);
-
-                using (RegistryKey k = Registry.LocalMachine.CreateSubKey(cle))
-                {
-                    k.SetValue("Version", "4.8-beta");
-                }
-                Assert.Throws<FormatException>(() => new VersionNET().GetVersion());
             }
             finally
             {

@@ -139,6 +139,7 @@ namespace rennero.common
                         // A missing InstallPath value yields null, and File.Exists(null) returns
                         // false, so the search ends with null rather than throwing.
                         fullPath = (string)_atlUpdaterKey.GetValue("InstallPath");
+                        _atlUpdaterKey.Close();
                         if (File.Exists(fullPath)) {
                             return fullPath;
                         }
@@ -177,6 +178,7 @@ namespace rennero.common
                         // An empty default keeps a missing value from reaching File.Exists as
                         // null; either way the check fails.
                         fullPath = (string)_atlCheckKey.GetValue("InstallPath", string.Empty);
+                        _atlCheckKey.Close();
                         if (File.Exists(fullPath))
                             return fullPath;
                     }
@@ -415,7 +417,7 @@ namespace rennero.common
                 lanceProcessus = false;
                 if (afficherMessageErreur)
                 {
-                    AtlOutilsCommun.AtlMessageBoxWarning(Properties.Resources.txtErreurSiteWeb, Properties.Resources.txtErreurSiteWebTitre, Properties.Resources.txtErreurSiteWeb, IntPtr.Zero);
+                    AtlOutilsCommun.AtlMessageBoxWarning(Properties.Resources.txtErreurSiteWebTitre, Properties.Resources.txtErreurSiteWeb + " : " + adresse, string.Empty, IntPtr.Zero);
                 }
             }
             return lanceProcessus;

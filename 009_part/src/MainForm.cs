@@ -329,8 +329,8 @@ public sealed class MainForm : Form
             }
         }
 
-        // The first branch returns after showing ProductOk, and a finding list sends the run to
-        // the Result page.
+        // With no finding the run ends on ProductOk, or in quiet mode the form closes; a finding
+        // list sends the run to the Result page.
         if (Results.Count <= 0)
         {
             if (!AppSettings.Quiet)
@@ -339,6 +339,7 @@ public sealed class MainForm : Form
                 return;
             }
             Close();
+            return;
         }
 
         DisplayTabPage(TabCheckerPageType.Result);

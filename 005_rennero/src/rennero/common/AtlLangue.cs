@@ -30,6 +30,8 @@ namespace rennero.common
 		}
 		private List<AtlLangue.DETAILS_LANGUE> _colLangues;
 		private string _languageActive;
+		// WPF n'accepte qu'une redéfinition de la langue par défaut par type et par processus.
+		private static bool _langueWpfFixee;
 		public AtlLangue()
 		{
 			this._colLangues = new List<AtlLangue.DETAILS_LANGUE>();
@@ -128,7 +130,12 @@ namespace rennero.common
 					this._languageActive = culture;
 					// This sets the default Language of every FrameworkElement, so WPF bindings
 					// and formatting follow the chosen culture and not only the thread culture.
-					FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage(CultureInfo.CurrentCulture.IetfLanguageTag)));
+					// Seul le premier appel la fixe ; les suivants ne changent que la culture du thread.
+					if (!AtlLangue._langueWpfFixee)
+					{
+						FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage(CultureInfo.CurrentCulture.IetfLanguageTag)));
+						AtlLangue._langueWpfFixee = true;
+					}
 					return;
 				}
 				catch (Exception ex)
@@ -137,7 +144,11 @@ namespace rennero.common
 					Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 					Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 					this._languageActive = "en-US";
-					FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage("en-US")));
+					if (!AtlLangue._langueWpfFixee)
+					{
+						FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage("en-US")));
+						AtlLangue._langueWpfFixee = true;
+					}
 					return;
 				}
 			}
@@ -145,7 +156,11 @@ namespace rennero.common
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 			this._languageActive = "en-US";
-			FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage("en-US")));
+			if (!AtlLangue._langueWpfFixee)
+			{
+				FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage("en-US")));
+				AtlLangue._langueWpfFixee = true;
+			}
 		}
 		public AtlLangue.DETAILS_LANGUE[] GetLanguages()
 		{

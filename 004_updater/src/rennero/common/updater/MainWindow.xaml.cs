@@ -362,13 +362,13 @@ namespace rennero.common.updater
                     BackgroundWorker backgroundWorker = new BackgroundWorker();
                     backgroundWorker.DoWork += this.DoWork;
                     backgroundWorker.RunWorkerCompleted += this.RechercherMAJSuite;
-                    backgroundWorker.RunWorkerAsync("http://" + Properties.Resources.fichierMAJ);
+                    backgroundWorker.RunWorkerAsync("https://" + Properties.Resources.fichierMAJ);
                 }
                 else
                 {
                     // The synchronous path runs the same two steps as the worker, in order, on the
                     // UI thread.
-                    this.DoWork(null, new DoWorkEventArgs("http://" + Properties.Resources.fichierMAJ));
+                    this.DoWork(null, new DoWorkEventArgs("https://" + Properties.Resources.fichierMAJ));
                     this.RechercherMAJSuite(null, null);
                 }
             }
@@ -598,6 +598,9 @@ namespace rennero.common.updater
             this.notifyIcon.Visible = true;
             // The balloon is requested for 2000 ms.
             this.notifyIcon.ShowBalloonTip(2000);
+            // Retirés d'abord : chaque réduction repasse ici, et un clic ne doit restaurer qu'une fois.
+            this.notifyIcon.BalloonTipClicked -= this.notifyIcon_BalloonTipClicked;
+            this.notifyIcon.Click -= this.notifyIcon_Click;
             this.notifyIcon.BalloonTipClicked += this.notifyIcon_BalloonTipClicked;
             this.notifyIcon.Click += this.notifyIcon_Click;
 

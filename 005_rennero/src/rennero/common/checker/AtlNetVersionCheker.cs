@@ -36,24 +36,25 @@ namespace rennero.common.checker
             if (v != null)
                 version = v;
 
+            // Les versions plus anciennes ne remplacent pas la 4 déjà trouvée.
             // NET 1.1 SP1
             v = _GetVersion(1, 1, @"SOFTWARE\Microsoft\Active Setup\Installed Components\{FDC11A6F-17D1-48f9-9EA3-9051954BAA24}");
-            if (v != null)
+            if (v != null && v.Major >= version.Major)
                 version = v;
 
             // NET 2.0
             v = _GetVersion(2, 0, @"SOFTWARE\Microsoft\Active Setup\Installed Components\{78705f0d-e8db-4b2d-8193-982bdda15ecd}");
-            if (v != null)
+            if (v != null && v.Major >= version.Major)
                 version = v;
 
             //Net 3.0
             v = _GetVersion(3, 0, @"SOFTWARE\Microsoft\Active Setup\Installed Components\{10729117-E3AE-4528-9009-3197E5744E8F}");
-            if (v != null)
+            if (v != null && v.Major >= version.Major)
                 version = v;
 
             //Net 3.5
             v = _GetVersion(3, 5, @"SOFTWARE\Microsoft\Active Setup\Installed Components\{FF181670-6275-4058-A7EE-93F8FECC2350}");
-            if (v != null)
+            if (v != null && v.Major >= version.Major)
                 version = v;
 
             // Both 4.0 Active Setup keys come last, so a hit on either replaces any earlier
@@ -104,14 +105,14 @@ namespace rennero.common.checker
             if (rk != null)
             {
                 string version = (string)rk.GetValue("Version", string.Empty);
+                // Le service pack est la valeur SP de la clé (0 sans elle).
+                v.SP = Convert.ToInt32(rk.GetValue("SP", 0));
+                rk.Close();
                 if (version != null && version != string.Empty)
                 {
-                    v.Major = 1;
+                    // Ces clés sont celles du framework 4.
+                    v.Major = 4;
                     v.Minor = 0;
-                    // SP is the last character of the Version string, for example "4.0.30319"
-                    // gives 9. A last character that is not a digit throws FormatException, which
-                    // this method does not catch.
-                    v.SP = Convert.ToInt32(version.Substring(version.Length - 1, 1));
                     return v;
                 }
             }
@@ -135,9 +136,10 @@ namespace rennero.common.checker
             {
                 try
                 {
-                    // The default string.Empty cannot be cast to int. A missing value, or one
-                    // stored as a string, therefore throws and is swallowed, and version stays 0.
-                    version = (int)rk.GetValue("Version", string.Empty);
+                    // Version est un DWORD ou, le plus souvent, une chaîne ("2,0,50727,0") : une
+                    // chaîne non vide compte comme installée. Une valeur absente laisse 0.
+                    object valeur = rk.GetValue("Version", 0);
+                    version = valeur is string ? ((string)valeur).Length : (int)valeur;
                 }
                 catch (Exception) { }
 
@@ -147,6 +149,7 @@ namespace rennero.common.checker
                     sp = (int)rk.GetValue("SP", string.Empty);
                 }
                 catch (Exception) { }
+                rk.Close();
 
                 // Only a non-zero Version counts as installed. Otherwise the amd64 subkey is
                 // tried.
@@ -166,9 +169,11 @@ namespace rennero.common.checker
                 {
                     try
                     {
-                        version = (int)rk.GetValue("Version", string.Empty);
+                        object valeur = rk.GetValue("Version", 0);
+                        version = valeur is string ? ((string)valeur).Length : (int)valeur;
                     }
                     catch (Exception) { return null; }
+                    finally { rk.Close(); }
 
                     if (version != 0)
                     {

@@ -25,11 +25,12 @@ namespace rennero.common.tests {
         public InputDlg(string titre, string consigne, string texte) {
             this.InitializeComponent();
 
-            this.DataContext = _dataContext;
-
             _dataContext.Titre = titre;
             _dataContext.Texte = texte;
             _dataContext.Consigne = consigne;
+
+            // Posé une fois les valeurs en place : le modèle ne signale pas ses changements.
+            this.DataContext = _dataContext;
         }
 
         /// <summary>

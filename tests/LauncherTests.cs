@@ -29,15 +29,17 @@ namespace Rennero.Tests
                 MainViewModel vm = new MainViewModel();
                 Assert.Equal(new[] { "quiz.qrf" }, vm.ListeRecents.Select(e => e.Nom));
 
-                Environment.CurrentDirectory = dossier;
-                QrCoreTests.EcrireProgramme(dossier, "Students.exe");
+                File.Delete(Path.Combine(QrCoreTests.DossierInstallation(), "arguments.txt"));
+                QrCoreTests.EcrireProgramme(QrCoreTests.DossierInstallation(), "Students.exe");
                 vm = new MainViewModel();
                 vm.ExecuterResultatsCommand.Execute(null);
-                Assert.Equal("", QrCoreTests.LireArguments(dossier));
+                Assert.Equal("", QrCoreTests.LireArguments(QrCoreTests.DossierInstallation()));
             }
             finally
             {
                 Environment.CurrentDirectory = avant;
+                File.Delete(Path.Combine(QrCoreTests.DossierInstallation(), "Students.exe"));
+                File.Delete(Path.Combine(QrCoreTests.DossierInstallation(), "arguments.txt"));
                 registre.Dispose();
                 Directory.Delete(dossier, true);
             }

@@ -53,6 +53,10 @@ namespace Rennero.Tests
             Library relue = new Library("favoris");
             relue.ImportListe("favoris", copie);
             Assert.Equal(new[] { "/q/b.qrf", "/q/c.qrf" }, relue.Liste.Select(e => e.Chemin));
+
+            Library nouvelle = new Library("favoris");
+            nouvelle.AjouterElement("/q/d.qrf");
+            Assert.Equal("d.qrf", nouvelle.Liste.Single().Nom);
         }
 
         [Fact]

@@ -48,15 +48,22 @@ namespace Rennero.Tests
             return dossier;
         }
 
+        /// <summary>
+        /// Le dossier de l'installation : celui de rennero.qr.core, où Modules cherche les programmes.
+        /// </summary>
+        internal static string DossierInstallation()
+        {
+            return Path.GetDirectoryName(typeof(Modules).Assembly.Location);
+        }
+
         [Fact]
         public void ModulesTrouveEtLanceLeProgrammeChoisiAvecSesArguments()
         {
-            string dossier = NouveauDossier();
-            string avant = Environment.CurrentDirectory;
+            string dossier = DossierInstallation();
+            File.Delete(Path.Combine(dossier, "arguments.txt"));
+            string designer = EcrireProgramme(dossier, "Designer.exe");
             try
             {
-                Environment.CurrentDirectory = dossier;
-                string designer = EcrireProgramme(dossier, "Designer.exe");
                 Modules modules = new Modules();
                 Assert.True(modules.IsModuleDisponible(TypesModules.Module_Designer));
                 Assert.Equal(designer, modules.GetModuleInformations(TypesModules.Module_Designer).Commande);
@@ -70,35 +77,32 @@ namespace Rennero.Tests
             }
             finally
             {
-                Environment.CurrentDirectory = avant;
-                Directory.Delete(dossier, true);
+                File.Delete(designer);
+                File.Delete(Path.Combine(dossier, "arguments.txt"));
             }
         }
 
         [Fact]
-        public void RechercherCommandePrefereLeDossierCourantEtLeNomCombine()
+        public void RechercherCommandePrefereLeNomCombineEtIgnoreLeDossierCourant()
         {
             string dossier = NouveauDossier();
             string avant = Environment.CurrentDirectory;
-            string aCote = Path.Combine(Path.GetDirectoryName(typeof(Modules).Assembly.Location), "Students.exe");
+            string designer = EcrireProgramme(DossierInstallation(), "Designer.exe");
+            string combine = EcrireProgramme(DossierInstallation(), "Questions Réponses.exe");
             try
             {
                 Environment.CurrentDirectory = dossier;
-                File.WriteAllText(aCote, "");
-                EcrireProgramme(dossier, "Designer.exe");
-                string combine = EcrireProgramme(dossier, "Questions Réponses.exe");
+                EcrireProgramme(dossier, "Students.exe");
                 Modules modules = new Modules();
                 Assert.Equal(combine, modules.GetModuleInformations(TypesModules.Module_Designer).Commande);
                 Assert.Equal(combine, modules.GetModuleInformations(TypesModules.Module_QuickDesigner).Commande);
-                Assert.Equal(aCote, modules.GetModuleInformations(TypesModules.Module_Students).Commande);
-
-                string local = EcrireProgramme(dossier, "Students.exe");
-                Assert.Equal(local, new Modules().GetModuleInformations(TypesModules.Module_Students).Commande);
+                Assert.False(modules.IsModuleDisponible(TypesModules.Module_Students));
             }
             finally
             {
                 Environment.CurrentDirectory = avant;
-                File.Delete(aCote);
+                File.Delete(designer);
+                File.Delete(combine);
                 Directory.Delete(dossier, true);
             }
         }
@@ -131,6 +135,19 @@ namespace Rennero.Tests
                 Assert.False(relues.m_CheckConfig);
                 Assert.True(relues.m_Update);
                 Assert.Equal(1u, relues.m_DocumentDemarrage);
+
+                // Sans dernier document au registre, tout s'enregistre encore, dans le fichier relu
+                using (RegistryKey general = Registry.LocalMachine.OpenSubKey(CleQR + @"\Questions Réponses\Version 1.5\Général", true))
+                {
+                    general.DeleteValue("Dernier document ouvert");
+                }
+                relues = new OptionsQR(fichier).Ouvrir();
+                relues.m_CheckConfig = true;
+                relues.m_Langue = "it-IT";
+                relues.Enregistrer();
+                relues = new OptionsQR(fichier).Ouvrir();
+                Assert.True(relues.m_CheckConfig);
+                Assert.Equal("it-IT", relues.m_Langue);
             }
             finally
             {

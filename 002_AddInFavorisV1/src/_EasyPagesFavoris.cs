@@ -68,30 +68,31 @@ namespace AddIn.FavorisV1
         {
             try
             {
-                // A null encoding makes the writer use UTF-8.
-                XmlTextWriter tx = new XmlTextWriter(cheminFichier, null);
-                tx.WriteStartDocument();
-                tx.WriteStartElement("favoris");
-
-                foreach (InfosElementLibrary item in liste)
+                // A null encoding makes the writer use UTF-8. The writer is closed even when a
+                // write throws.
+                using (XmlTextWriter tx = new XmlTextWriter(cheminFichier, null))
                 {
-                    // Each entry goes in its own "quiz" element, and ImportListe reads only the
-                    // "chemin" child inside it.
-                    tx.WriteStartElement("quiz");
-                    
-                        // An empty namespace keeps "chemin" unqualified, matching the name that
-                        // ImportListe looks for.
-                        tx.WriteStartElement("chemin", "");
-                            tx.WriteString(item.Chemin);
-                        tx.WriteEndElement();
-                    
-                    tx.WriteEndElement();
-                }
+                    tx.WriteStartDocument();
+                    tx.WriteStartElement("favoris");
 
-                tx.WriteEndElement();
-                tx.WriteEndDocument();
-                // If an exception is thrown before this point, the writer is never closed.
-                tx.Close();
+                    foreach (InfosElementLibrary item in liste)
+                    {
+                        // Each entry goes in its own "quiz" element, and ImportListe reads only the
+                        // "chemin" child inside it.
+                        tx.WriteStartElement("quiz");
+                        
+                            // An empty namespace keeps "chemin" unqualified, matching the name that
+                            // ImportListe looks for.
+                            tx.WriteStartElement("chemin", "");
+                                tx.WriteString(item.Chemin);
+                            tx.WriteEndElement();
+                        
+                        tx.WriteEndElement();
+                    }
+
+                    tx.WriteEndElement();
+                    tx.WriteEndDocument();
+                }
 
             }
             catch (Exception)

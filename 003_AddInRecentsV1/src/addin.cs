@@ -38,17 +38,24 @@ namespace AddIn.RecentsV1
 
                     RegistryKey sousCle = baseKey.CreateSubKey("SOFTWARE\\Apps LORRATIX\\Questions Réponses\\Version 1.5\\Fichiers récents");
 
-                    // Numbering starts at 1 to match the "Fichier 1" to "Fichier 10" names read by
-                    // ImportListe. Every entry is written, but only the first ten are read back.
-                    uint i = 1;
-                    foreach (InfosElementLibrary infos in liste)
+                    try
                     {
-                        // on sauvegarde le chemin.
-                        sousCle.SetValue("Fichier " + i.ToString(), infos.Chemin);
-                        i++;
+                        // Numbering starts at 1 to match the "Fichier 1" to "Fichier 10" names read
+                        // by ImportListe. Every entry is written, but only the first ten are read
+                        // back.
+                        uint i = 1;
+                        foreach (InfosElementLibrary infos in liste)
+                        {
+                            // on sauvegarde le chemin.
+                            sousCle.SetValue("Fichier " + i.ToString(), infos.Chemin);
+                            i++;
+                        }
                     }
-                    sousCle.Close();
-                    baseKey.Close();
+                    finally
+                    {
+                        sousCle.Close();
+                        baseKey.Close();
+                    }
                 }
             }
             catch
@@ -93,7 +100,7 @@ namespace AddIn.RecentsV1
                                     // The full path is kept as Chemin.
                                     MyInfosElementLibrary infos = new MyInfosElementLibrary(Path.GetFileName(pathAndFileName), Path.GetFileName(pathAndFileName), pathAndFileName);
 
-                                    if (!listePathFichiers.Contains(infos))
+                                    if (!listePathFichiers.Exists(e => e.Chemin == pathAndFileName))
                                     {
                                         // on met le chemin de la ligne dans la liste
                                         listePathFichiers.Add(infos);

@@ -14,7 +14,7 @@ namespace rennero.qr.core.library
     /// </summary>
     public class Library
     {
-        private IList<InfosElementLibrary> _liste;
+        private IList<InfosElementLibrary> _liste = new List<InfosElementLibrary>();
         private AddInToken addInToUse = null;
         private string idToUse = null;
 
@@ -65,6 +65,7 @@ namespace rennero.qr.core.library
 
             LibraryManager vue = addInToUse.Activate<LibraryManager>(AddInSecurityLevel.FullTrust);
             vue.ExportListe(nomFichier, _liste);
+            AddInController.GetAddInController(vue).Shutdown();
         }
 
         /// <summary>

@@ -53,6 +53,11 @@ namespace rennero.qr.core.notifications
         [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
         static extern ushort GlobalAddAtom(string lpString);
         /// <summary>
+        /// Suppression d'un atom global
+        /// </summary>
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern ushort GlobalDeleteAtom(ushort nAtom);
+        /// <summary>
         /// Recherche d'une fenêtre
         /// </summary>
         [DllImport("user32.dll", SetLastError = true)]
@@ -66,18 +71,23 @@ namespace rennero.qr.core.notifications
         /// </summary>
         public void EnvoyerMessage(TypesNotifications type, string Titre, string Message)
         {
-            // Each call adds a global atom, or bumps the reference count of an existing one, and
-            // nothing here deletes it. The atom table is shared system-wide, so every message
-            // leaves an entry behind. A return of 0 means the atom could not be added.
-            ushort m = GlobalAddAtom(Message);
+            // Each call adds a global atom, or bumps the reference count of an existing one; the
+            // tray window deletes both once read, and they are deleted here when it is not
+            // running. An atom holds at most 255 characters, so a longer message is cut.
+            ushort m = GlobalAddAtom(Message != null && Message.Length > 255 ? Message.Substring(0, 255) : Message);
             // The enum value is sent as its number in text, which the tray window reads back
             // with Convert.ToInt32.
             ushort t = GlobalAddAtom(((int)type).ToString());
             // This looks the window up by its title, with any class. If the tray application is
-            // not running, the atoms stay registered and no message is sent.
+            // not running, no message is sent.
             IntPtr posQR = FindWindow(null, "QR_ICONTRAY");
             if (posQR != IntPtr.Zero)
                 SendMessage(posQR, RF_NOTIFICATIONMESSAGE, (IntPtr)t, (IntPtr)m);
+            else
+            {
+                GlobalDeleteAtom(m);
+                GlobalDeleteAtom(t);
+            }
         }
         #endregion
     }

@@ -315,6 +315,8 @@ namespace rennero.qr.quickaccess
             // image the dialog expects.
             image.StreamSource = new System.IO.MemoryStream(memory.ToArray());
             image.EndInit();
+            d.Dispose();
+            memory.Dispose();
 
             aproposDlg.SetLogo(image);
 
@@ -467,6 +469,7 @@ namespace rennero.qr.quickaccess
                 if (m_menuRecentMAJ != null)
                     menuRecents.DropDownItems.Remove(m_menuRecentMAJ);
 
+                this.Cursor = Cursors.Default;
                 return;
             }
 

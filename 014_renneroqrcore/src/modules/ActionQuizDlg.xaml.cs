@@ -78,15 +78,13 @@ namespace rennero.qr.core.modules
             m_modules = modules;
             m_nomFichier = nomFichier;
 
-            // Buffer of 255 characters; a short path longer than that is not copied and the result
-            // stays empty.
+            // Buffer of 255 characters; a short path longer than that is not copied.
             StringBuilder shortPath = new StringBuilder(255);
-            // The return code is ignored, so a missing file or a failed conversion leaves
-            // shortPath empty and an empty argument is passed on.
-            GetShortPathName(nomFichier, shortPath, shortPath.Capacity);
-            // The short form has no spaces, which lets it be appended unquoted after the
-            // command-line switches below.
-            m_nomFichier = shortPath.ToString();
+            // On failure (0, or a length that does not fit) the long name is kept.
+            int longueur = GetShortPathName(nomFichier, shortPath, shortPath.Capacity);
+            // The name is quoted: without 8.3 names the short form may keep its spaces, and it is
+            // appended after the command-line switches below.
+            m_nomFichier = "\"" + (longueur > 0 && longueur < shortPath.Capacity ? shortPath.ToString() : nomFichier) + "\"";
         }
 
         void DesignerAction(object p)

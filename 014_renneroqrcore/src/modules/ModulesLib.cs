@@ -212,17 +212,10 @@ namespace rennero.qr.core.modules
 
         bool RechercherCommande(string commande, out string cheminComplet)
         {
-            // The working directory is searched before the library's own folder, so a copy in the
-            // current directory shadows the one installed beside this assembly.
-            string dir = Directory.GetCurrentDirectory();
+            // Seul le dossier de cet assemblage, où la suite est installée, est cherché : un
+            // programme du même nom dans le dossier de travail n'est jamais lancé.
             string dir2 = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
-            if (File.Exists(Path.Combine(dir, commande)))
-            {
-                cheminComplet = Path.Combine(dir, commande);
-                return true;
-            }
-            else
             if (File.Exists(Path.Combine(dir2, commande)))
             {
                 cheminComplet = Path.Combine(dir2, commande);

@@ -208,13 +208,13 @@ namespace rennero.qr.core.modules
                         Directory.CreateDirectory(appdata + @"\Rennero\");
                         try
                         {
-                            // File.Copy throws if the target exists; the deletion of the original,
-                            // typically denied in a read-only folder, also lands in the catch,
-                            // which then leaves fileName on the original even though the copy may
-                            // already be made.
+                            // File.Copy throws if the target exists. Once the copy is made the
+                            // options use it, even when the deletion of the original, typically
+                            // denied in a read-only folder, lands in the catch.
                             File.Copy(fileName, optionsFile);
-                            File.Delete(fileName);
+                            string original = fileName;
                             fileName = optionsFile;
+                            File.Delete(original);
                         }
                         catch
                         {
@@ -337,13 +337,14 @@ namespace rennero.qr.core.modules
             try
             {
                 XmlSerializer deserializerOptions = new XmlSerializer(typeof(OptionsQR));
-                TextReader text = new StreamReader(this.m_Filename);
                 // XmlSerializer builds a new instance through the parameterless constructor, so
                 // defaults are set first and the [XmlIgnore] fields keep those defaults;
-                // m_Filename is private and is recomputed, not read from the file.
-                Temp_OptionsQR = (OptionsQR)deserializerOptions.Deserialize(text);
-                text.Close();
-                text.Dispose();
+                // m_Filename is private and not in the file: the file just read is kept.
+                using (TextReader text = new StreamReader(this.m_Filename))
+                {
+                    Temp_OptionsQR = (OptionsQR)deserializerOptions.Deserialize(text);
+                }
+                Temp_OptionsQR.m_Filename = this.m_Filename;
                 Temp_OptionsQR.m_IsDefaultLoaded = false;
             }
             catch (Exception)
@@ -357,14 +358,14 @@ namespace rennero.qr.core.modules
             {
                 string Temp_Value;
 
-                // HKLM is opened for writing, which normally needs administrator rights; a null
-                // key or access failure throws and the catch below skips every registry value.
-                Microsoft.Win32.RegistryKey Temp_KeyRennero = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Apps LORRATIX", true);
-                Microsoft.Win32.RegistryKey Temp_KeyPQCM = Temp_KeyRennero.OpenSubKey(@"Questions Réponses", true);
-                Microsoft.Win32.RegistryKey Temp_KeyProgVersion = Temp_KeyPQCM.OpenSubKey(@"Version 1.5", true);
-                Microsoft.Win32.RegistryKey Temp_KeyOptionInterface = Temp_KeyProgVersion.OpenSubKey(@"Interface", true);
-                Microsoft.Win32.RegistryKey Temp_KeyOptionDepannage = Temp_KeyProgVersion.OpenSubKey(@"Dépannage", true);
-                Microsoft.Win32.RegistryKey Temp_KeyOptionGenerale = Temp_KeyProgVersion.OpenSubKey(@"Général", true);
+                // HKLM is opened for reading only, which needs no administrator rights; a null
+                // key throws and the catch below skips every registry value.
+                Microsoft.Win32.RegistryKey Temp_KeyRennero = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Apps LORRATIX");
+                Microsoft.Win32.RegistryKey Temp_KeyPQCM = Temp_KeyRennero.OpenSubKey(@"Questions Réponses");
+                Microsoft.Win32.RegistryKey Temp_KeyProgVersion = Temp_KeyPQCM.OpenSubKey(@"Version 1.5");
+                Microsoft.Win32.RegistryKey Temp_KeyOptionInterface = Temp_KeyProgVersion.OpenSubKey(@"Interface");
+                Microsoft.Win32.RegistryKey Temp_KeyOptionDepannage = Temp_KeyProgVersion.OpenSubKey(@"Dépannage");
+                Microsoft.Win32.RegistryKey Temp_KeyOptionGenerale = Temp_KeyProgVersion.OpenSubKey(@"Général");
 
                 #region INTERFACE
                 //// Lit si l'Icône est activée.
@@ -447,6 +448,13 @@ namespace rennero.qr.core.modules
                 else
                     Temp_OptionsQR.m_Update = false;
                 #endregion
+
+                Temp_KeyOptionGenerale.Close();
+                Temp_KeyOptionDepannage.Close();
+                Temp_KeyOptionInterface.Close();
+                Temp_KeyProgVersion.Close();
+                Temp_KeyPQCM.Close();
+                Temp_KeyRennero.Close();
             }
             catch
             {
@@ -513,13 +521,13 @@ namespace rennero.qr.core.modules
                 #endregion
 
                 #region Général
-                // SetValue throws on a null value, so a last document that the registry did not
-                // hold aborts the rest of this block.
-                Temp_KeyOptionGenerale.SetValue("Dernier document ouvert", m_DernierDocument);
+                // SetValue throws on a null value: a last document that the registry did not hold
+                // is saved empty, so the rest of this block is saved too.
+                Temp_KeyOptionGenerale.SetValue("Dernier document ouvert", m_DernierDocument ?? string.Empty);
                 // A uint is not an Int32, so SetValue stores it as a string, which Ouvrir reads
                 // back.
                 Temp_KeyOptionGenerale.SetValue("Document démarrage", m_DocumentDemarrage);
-                Temp_KeyOptionGenerale.SetValue("Document existant", m_DocumentExistant);
+                Temp_KeyOptionGenerale.SetValue("Document existant", m_DocumentExistant ?? string.Empty);
                 #endregion
 
                 #region Dépannage
@@ -530,6 +538,13 @@ namespace rennero.qr.core.modules
                 // Sauvegarde si il faut vérifier les mises à jour des programmes au démarrage.
                 Temp_KeyOptionDepannage.SetValue("Vérifier Mises à jour", (m_Update == true ? "1" : "0"));
                 #endregion
+
+                Temp_KeyOptionGenerale.Close();
+                Temp_KeyOptionDepannage.Close();
+                Temp_KeyOptionInterface.Close();
+                Temp_KeyProgVersion.Close();
+                Temp_KeyPQCM.Close();
+                Temp_KeyRennero.Close();
             }
             catch
             {

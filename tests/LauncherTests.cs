@@ -16,6 +16,7 @@ namespace Rennero.Tests
             string dossier = QrCoreTests.NouveauDossier();
             string bin = QrCoreTests.DossierBin();
             string avant = Environment.CurrentDirectory;
+            string installation = QrCoreTests.DossierInstallation();
             string recent = Path.Combine(dossier, "quiz.qrf");
             File.WriteAllText(recent, "");
             RegistreDeTest registre = new RegistreDeTest(QrCoreTests.CleQR);
@@ -29,17 +30,17 @@ namespace Rennero.Tests
                 MainViewModel vm = new MainViewModel();
                 Assert.Equal(new[] { "quiz.qrf" }, vm.ListeRecents.Select(e => e.Nom));
 
-                File.Delete(Path.Combine(QrCoreTests.DossierInstallation(), "arguments.txt"));
-                QrCoreTests.EcrireProgramme(QrCoreTests.DossierInstallation(), "Students.exe");
+                File.Delete(Path.Combine(installation, "arguments.txt"));
+                QrCoreTests.EcrireProgramme(installation, "Students.exe");
                 vm = new MainViewModel();
                 vm.ExecuterResultatsCommand.Execute(null);
-                Assert.Equal("", QrCoreTests.LireArguments(QrCoreTests.DossierInstallation()));
+                Assert.Equal("", QrCoreTests.LireArguments(installation));
             }
             finally
             {
                 Environment.CurrentDirectory = avant;
-                File.Delete(Path.Combine(QrCoreTests.DossierInstallation(), "Students.exe"));
-                File.Delete(Path.Combine(QrCoreTests.DossierInstallation(), "arguments.txt"));
+                File.Delete(Path.Combine(installation, "Students.exe"));
+                File.Delete(Path.Combine(installation, "arguments.txt"));
                 registre.Dispose();
                 Directory.Delete(dossier, true);
             }

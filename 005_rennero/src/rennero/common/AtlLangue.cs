@@ -130,12 +130,7 @@ namespace rennero.common
 					this._languageActive = culture;
 					// This sets the default Language of every FrameworkElement, so WPF bindings
 					// and formatting follow the chosen culture and not only the thread culture.
-					// Seul le premier appel la fixe ; les suivants ne changent que la culture du thread.
-					if (!AtlLangue._langueWpfFixee)
-					{
-						FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage(CultureInfo.CurrentCulture.IetfLanguageTag)));
-						AtlLangue._langueWpfFixee = true;
-					}
+					AtlLangue.FixerLangueWpf(CultureInfo.CurrentCulture.IetfLanguageTag);
 					return;
 				}
 				catch (Exception ex)
@@ -144,11 +139,7 @@ namespace rennero.common
 					Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 					Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 					this._languageActive = "en-US";
-					if (!AtlLangue._langueWpfFixee)
-					{
-						FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage("en-US")));
-						AtlLangue._langueWpfFixee = true;
-					}
+					AtlLangue.FixerLangueWpf("en-US");
 					return;
 				}
 			}
@@ -156,9 +147,17 @@ namespace rennero.common
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 			this._languageActive = "en-US";
+			AtlLangue.FixerLangueWpf("en-US");
+		}
+		/// <summary>
+		/// Seul le premier appel fixe la langue par défaut de WPF ; les suivants ne changent que
+		/// la culture du thread.
+		/// </summary>
+		private static void FixerLangueWpf(string langue)
+		{
 			if (!AtlLangue._langueWpfFixee)
 			{
-				FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage("en-US")));
+				FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage(langue)));
 				AtlLangue._langueWpfFixee = true;
 			}
 		}

@@ -46,7 +46,7 @@ namespace rennero.qr.launcher.vm
 
         public Library GetLibraryRecents
         {
-            get { return _libraryRecents;; }
+            get { return _libraryRecents; }
         }
 
         public IList<InfosElementLibrary> ListeRecents

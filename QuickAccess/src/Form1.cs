@@ -121,7 +121,7 @@ namespace rennero.qr.quickaccess
             // text until a notification message sets its own.
             notifyIcon1.BalloonTipTitle = Resources._ApplicationName;
             notifyIcon1.BalloonTipText = Resources.txtBalloonBienvenue.Replace("%1", Resources._ApplicationName);
-            notifyIcon1.Text = Resources._ApplicationName; ;
+            notifyIcon1.Text = Resources._ApplicationName;
 
             menuAPropos.Text = Resources.txtAProposDe.Replace("%1", Resources._ApplicationName);
             menuLancerQR.Text = Resources.txtLancerQR.Replace("%1", Resources._ApplicationName);
@@ -176,8 +176,9 @@ namespace rennero.qr.quickaccess
         }
 
         /// <summary>
-        /// Two private messages from the suite: 41253 hides the icon and closes the form, and 41254
-        /// shows a balloon whose text (LParam) and icon type (WParam) come from global atoms.
+        /// Two private messages from the suite: 41253 hides the icon and closes the form, and
+        /// Notifications.RF_NOTIFICATIONMESSAGE shows a balloon whose text (LParam) and icon type
+        /// (WParam) come from global atoms.
         /// </summary>
         protected override void WndProc(ref System.Windows.Forms.Message message)
         {
@@ -188,19 +189,18 @@ namespace rennero.qr.quickaccess
                 notifyIcon1.Visible = false;
                 this.Close();
             }
-            if (message.Msg == 41254)
+            if (message.Msg == Notifications.RF_NOTIFICATIONMESSAGE)
             {
                 // The atom name is copied into a buffer of 300 characters and is cut short if
                 // longer. Each atom is deleted once read, so the global atom table does not keep
                 // the entry.
                 StringBuilder atomNameMessageStringBuilder = new StringBuilder(300);
-                IntPtr lParam = message.LParam;
-                UInt16 atomMessage = (UInt16)lParam.ToInt32();
+                UInt16 atomMessage = (UInt16)message.LParam.ToInt32();
                 GlobalGetAtomName(atomMessage, atomNameMessageStringBuilder, 300);
                 GlobalDeleteAtom(atomMessage);
 
                 StringBuilder atomNameIconStringBuilder = new StringBuilder(10);
-                UInt16 atomIcon = (UInt16)(message.WParam.ToInt32());
+                UInt16 atomIcon = (UInt16)message.WParam.ToInt32();
                 GlobalGetAtomName(atomIcon, atomNameIconStringBuilder, 10);
                 GlobalDeleteAtom(atomIcon);
 

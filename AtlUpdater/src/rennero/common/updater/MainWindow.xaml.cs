@@ -169,7 +169,6 @@ namespace rennero.common.updater
                 case Affichage.RechercheResultat:
                     // win7 barre de progression
                     if (!App.m_bSilencieux && !App.m_bTracerMessages &&
-                        !App.m_bSilencieux && !App.m_bTracerMessages &&
                         MS.WindowsAPICodePack.Internal.CoreHelpers.RunningOnWin7 && this.windowsTaskbar != null)
                     {
                         this.windowsTaskbar.SetProgressState(
@@ -193,7 +192,6 @@ namespace rennero.common.updater
                 case Affichage.AucuneMAJ:
                     // win7 barre de progression
                     if (!App.m_bSilencieux && !App.m_bTracerMessages &&
-                        !App.m_bSilencieux && !App.m_bTracerMessages &&
                         MS.WindowsAPICodePack.Internal.CoreHelpers.RunningOnWin7 && this.windowsTaskbar != null)
                     {
                         this.windowsTaskbar.SetProgressState(
@@ -214,7 +212,6 @@ namespace rennero.common.updater
                 case Affichage.ErreurMAJ:
                     // win7 barre de progression
                     if (!App.m_bSilencieux && !App.m_bTracerMessages &&
-                        !App.m_bSilencieux && !App.m_bTracerMessages &&
                         MS.WindowsAPICodePack.Internal.CoreHelpers.RunningOnWin7 && this.windowsTaskbar != null)
                     {
                         // The Error state marks a failed check on the taskbar button.
@@ -236,7 +233,6 @@ namespace rennero.common.updater
                 case Affichage.AucunLogiciel:
                     // win7 barre de progression
                     if (!App.m_bSilencieux && !App.m_bTracerMessages &&
-                        !App.m_bSilencieux && !App.m_bTracerMessages &&
                         MS.WindowsAPICodePack.Internal.CoreHelpers.RunningOnWin7 && this.windowsTaskbar != null)
                     {
                         this.windowsTaskbar.SetProgressState(
@@ -333,7 +329,6 @@ namespace rennero.common.updater
             this.Cursor = Cursors.Wait;
 
             if (!App.m_bSilencieux && !App.m_bTracerMessages &&
-                !App.m_bSilencieux && !App.m_bTracerMessages &&
                 MS.WindowsAPICodePack.Internal.CoreHelpers.RunningOnWin7 && this.windowsTaskbar != null)
             {
                 this.windowsTaskbar.SetProgressState(
@@ -649,7 +644,7 @@ namespace rennero.common.updater
             // A window message with this code, received through the hook added in
             // Window_SourceInitialized_1, hides the tray icon and closes the window. The message
             // is not marked handled.
-            if (msg == 0xA200) // Code message
+            if (msg == AtlCommonTools.RF_FERMERMESSAGE)
             {
                 this.CacherIconTray();
                 this.Close();

@@ -64,7 +64,7 @@ namespace Rennero.Tests
                     Assert.Equal(2, fenetre.Recheck());
                     Assert.Equal(new[] { "Registre", "Fichiers" }, fenetre.Results.Select(r => r.GetName()));
                     Assert.Equal("fichiers (qrtest)", fenetre.Results[1].GetTitle().ToLower());
-                    Assert.True(PageChoisie(fenetre, "_tabResult"));
+                    Assert.True(PageChoisie(fenetre, "tabResult"));
                 }
 
                 EcrireRegles(dossier, "Files=QR.exe", "Registry=" + CLE_PRODUIT);

@@ -13,7 +13,7 @@ namespace AddIn.RecentsV1
         Description = "AddIn permettant d'enregistrer un document sous format texte",
         Publisher = "Exemple Editions")
     ]
-    public class ImportListeFavoris : LibraryManager
+    public class ImportListeRecents : LibraryManager
     {
         /// <summary>
         /// Méthode servant à exporter la liste des documents récents.

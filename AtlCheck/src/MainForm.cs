@@ -39,7 +39,7 @@ public sealed class MainForm : Form
     private Label lbProductFail;
     private TabPage tabProductOK;
     private Label lbProductOk;
-    private TabPage _tabResult;
+    private TabPage tabResult;
     private ListView lvProblems;
     private ColumnHeader chName;
     private ColumnHeader chDescription;
@@ -145,7 +145,7 @@ public sealed class MainForm : Form
             case TabCheckerPageType.Result:
                 Cursor = Cursors.WaitCursor;
                 btnCancel.Enabled = true;
-                tabChecker.SelectedTab = _tabResult;
+                tabChecker.SelectedTab = tabResult;
                 // The tab is selected before the list is filled. Refreshing the selection
                 // afterward resets the buttons to match the new rows.
                 Result_Prepare();
@@ -214,118 +214,118 @@ public sealed class MainForm : Form
             // found for this installation.
             localTester.CheckFolder();
 
-            var testSite = new RuleOutcome();
-            testSite.RegisterTest(localTester);
+            var outcome = new RuleOutcome();
+            outcome.RegisterTest(localTester);
 
             // Most findings are added only when the check fails and the tester reports that this
             // installation has that item. Checks without a Has guard report on any failure.
-            if (!testSite.CheckDatabaseFiles() && localTester.HasDatabaseFiles())
+            if (!outcome.CheckDatabaseFiles() && localTester.HasDatabaseFiles())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.DatabaseFiles, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.DatabaseFiles, string.Empty);
             }
-            if (!testSite.CheckDataFolder() && localTester.HasDataFolder())
+            if (!outcome.CheckDataFolder() && localTester.HasDataFolder())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.DataFolder, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.DataFolder, string.Empty);
             }
-            if (!testSite.CheckRegistry() && localTester.HasRegistry())
+            if (!outcome.CheckRegistry() && localTester.HasRegistry())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.Registry, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.Registry, string.Empty);
             }
-            if (!testSite.CheckFiles() && localTester.HasFiles())
+            if (!outcome.CheckFiles() && localTester.HasFiles())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.Files, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.Files, string.Empty);
             }
-            if (!testSite.CheckDirectories() && localTester.HasDirectories())
+            if (!outcome.CheckDirectories() && localTester.HasDirectories())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.Directories, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.Directories, string.Empty);
             }
-            if (!testSite.CheckRegistryKeys() && localTester.HasRegistryKeys())
+            if (!outcome.CheckRegistryKeys() && localTester.HasRegistryKeys())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.RegistryKeys, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.RegistryKeys, string.Empty);
             }
-            if (!testSite.CheckPolicyJava() && localTester.HasPolicyJava())
+            if (!outcome.CheckPolicyJava() && localTester.HasPolicyJava())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.PolicyJava, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.PolicyJava, string.Empty);
             }
-            if (!testSite.CheckJavaTjb() && localTester.HasJavaTjb())
+            if (!outcome.CheckJavaTjb() && localTester.HasJavaTjb())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.JavaTjb, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.JavaTjb, string.Empty);
             }
-            if (!testSite.CheckSpecificJavaCommands() && localTester.HasSpecificJavaCommands())
+            if (!outcome.CheckSpecificJavaCommands() && localTester.HasSpecificJavaCommands())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.SpecificJavaCommands, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.SpecificJavaCommands, string.Empty);
             }
-            if (!testSite.CheckDirectory())
+            if (!outcome.CheckDirectory())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.HomeDirectory, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.HomeDirectory, string.Empty);
             }
-            if (!testSite.CheckDatabaseConnection() && localTester.HasDatabasePasswords())
+            if (!outcome.CheckDatabaseConnection() && localTester.HasDatabasePasswords())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.DatabaseConnection, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.DatabaseConnection, string.Empty);
             }
-            if (!testSite.CheckDatabaseVersion())
+            if (!outcome.CheckDatabaseVersion())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.DatabaseVersion, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.DatabaseVersion, string.Empty);
             }
-            if (!testSite.CheckRequiredCharacterSet())
+            if (!outcome.CheckRequiredCharacterSet())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.CharacterSet, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.CharacterSet, string.Empty);
             }
             // GetError -1 adds FileOpenError and 1 adds FileSizeError. Any other value adds
             // nothing.
-            if (testSite.GetError() == -1)
+            if (outcome.GetError() == -1)
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.FileOpenError, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.FileOpenError, string.Empty);
             }
-            if (testSite.GetError() == 1)
+            if (outcome.GetError() == 1)
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.FileSizeError, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.FileSizeError, string.Empty);
             }
-            if (!testSite.CheckDatabaseIngresVersion())
+            if (!outcome.CheckDatabaseIngresVersion())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.IngresVersion, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.IngresVersion, string.Empty);
             }
-            if (!testSite.CheckServices() && localTester.HasServices())
+            if (!outcome.CheckServices() && localTester.HasServices())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.Services, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.Services, string.Empty);
             }
-            if (!testSite.CheckShortcuts() && localTester.HasShortcuts())
+            if (!outcome.CheckShortcuts() && localTester.HasShortcuts())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.Shortcuts, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.Shortcuts, string.Empty);
             }
-            if (!testSite.CheckEnvironmentVariables())
+            if (!outcome.CheckEnvironmentVariables())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.EnvironmentVariables, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.EnvironmentVariables, string.Empty);
             }
-            if (!testSite.CheckPermissions())
+            if (!outcome.CheckPermissions())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.Permissions, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.Permissions, string.Empty);
             }
-            if (!testSite.CheckDiskSpace())
+            if (!outcome.CheckDiskSpace())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.DiskSpace, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.DiskSpace, string.Empty);
             }
-            if (!testSite.CheckMemory())
+            if (!outcome.CheckMemory())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.Memory, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.Memory, string.Empty);
             }
-            if (!testSite.CheckDrivers() && localTester.HasDrivers())
+            if (!outcome.CheckDrivers() && localTester.HasDrivers())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.Drivers, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.Drivers, string.Empty);
             }
             // DatabaseInfo is added whenever text is present, not on a failed check. It is the
             // only kind added with a non-empty description.
-            if (!string.IsNullOrEmpty(testSite.GetDatabaseInfo()))
+            if (!string.IsNullOrEmpty(outcome.GetDatabaseInfo()))
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.DatabaseInfo, testSite.GetDatabaseInfo());
+                AddResult(installationDir.GetPackageProductId(), IssueKind.DatabaseInfo, outcome.GetDatabaseInfo());
             }
-            if (!testSite.CheckJarFile() && !string.IsNullOrEmpty(localTester.GetJarFile()))
+            if (!outcome.CheckJarFile() && !string.IsNullOrEmpty(localTester.GetJarFile()))
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.JarFile, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.JarFile, string.Empty);
             }
-            if (!testSite.CheckLicense() && localTester.HasLicense())
+            if (!outcome.CheckLicense() && localTester.HasLicense())
             {
-                AddTestSiteController(installationDir.GetPackageProductId(), IssueKind.License, string.Empty);
+                AddResult(installationDir.GetPackageProductId(), IssueKind.License, string.Empty);
             }
         }
 
@@ -345,7 +345,7 @@ public sealed class MainForm : Form
         DisplayTabPage(TabCheckerPageType.Result);
     }
 
-    private void AddTestSiteController(string pGuid, IssueKind pKind, string pContent)
+    private void AddResult(string pGuid, IssueKind pKind, string pContent)
     {
         var item = new CheckResult();
         item.SetKind(pKind);
@@ -469,16 +469,16 @@ public sealed class MainForm : Form
         var curAssembly = Assembly.GetExecutingAssembly();
         var ver = FileVersionInfo
             .GetVersionInfo(curAssembly.Location);
-        var OkMsgbox = new AboutBox();
-        OkMsgbox.setTitle(StringResources.Get(-512209100));
-        OkMsgbox.setMessage(StringResources.Get(-512208225));
-        OkMsgbox.setContent(string.Concat(Resources.txtVersion, StringResources.Get(-512210043), ver.FileVersion,
-            StringResources.Get(-512210043), OkMsgbox.getContent(), StringResources.Get(-512208224),
+        var aboutBox = new AboutBox();
+        aboutBox.setTitle(StringResources.Get(-512209100));
+        aboutBox.setMessage(StringResources.Get(-512208225));
+        aboutBox.setContent(string.Concat(Resources.txtVersion, StringResources.Get(-512210043), ver.FileVersion,
+            StringResources.Get(-512210043), aboutBox.getContent(), StringResources.Get(-512208224),
             Resources._ApplicationDateRelease, StringResources.Get(-512208199)));
-        OkMsgbox.setImage(Resources.titre);
-        OkMsgbox.initFormLibre();
-        OkMsgbox.Owner = this;
-        OkMsgbox.ShowDialog();
+        aboutBox.setImage(Resources.titre);
+        aboutBox.initFormLibre();
+        aboutBox.Owner = this;
+        aboutBox.ShowDialog();
     }
 
     private void btnMoreInfo_Click(object sender, EventArgs e)
@@ -665,7 +665,7 @@ public sealed class MainForm : Form
         tabTest = new TabPage();
         pbTest = new ProgressBar();
         lbWait = new Label();
-        _tabResult = new TabPage();
+        tabResult = new TabPage();
         btnDescription = new Button();
         btnMoreInfo = new Button();
         btnSoftwareDownload = new Button();
@@ -684,7 +684,7 @@ public sealed class MainForm : Form
         tabWait.SuspendLayout();
         tabDetails.SuspendLayout();
         tabTest.SuspendLayout();
-        _tabResult.SuspendLayout();
+        tabResult.SuspendLayout();
         tabProductOK.SuspendLayout();
         tabProductFail.SuspendLayout();
         SuspendLayout();
@@ -770,7 +770,7 @@ public sealed class MainForm : Form
         tabChecker.Controls.Add(tabWait);
         tabChecker.Controls.Add(tabDetails);
         tabChecker.Controls.Add(tabTest);
-        tabChecker.Controls.Add(_tabResult);
+        tabChecker.Controls.Add(tabResult);
         tabChecker.Controls.Add(tabProductOK);
         tabChecker.Controls.Add(tabProductFail);
         tabChecker.Multiline = true;
@@ -860,16 +860,16 @@ public sealed class MainForm : Form
         lbWait.ForeColor = Color.FromArgb(0, 51, 153);
         lbWait.Name = StringResources.Get(-512204969);
 
-        // _tabResult
-        resources.ApplyResources(_tabResult, StringResources.Get(-512204958));
-        _tabResult.BackColor = Color.White;
-        _tabResult.BackgroundImage = Resources.fond_tab;
-        _tabResult.Controls.Add(btnDescription);
-        _tabResult.Controls.Add(btnMoreInfo);
-        _tabResult.Controls.Add(btnSoftwareDownload);
-        _tabResult.Controls.Add(lbName);
-        _tabResult.Controls.Add(lvProblems);
-        _tabResult.Name = StringResources.Get(-512204958);
+        // tabResult
+        resources.ApplyResources(tabResult, StringResources.Get(-512204958));
+        tabResult.BackColor = Color.White;
+        tabResult.BackgroundImage = Resources.fond_tab;
+        tabResult.Controls.Add(btnDescription);
+        tabResult.Controls.Add(btnMoreInfo);
+        tabResult.Controls.Add(btnSoftwareDownload);
+        tabResult.Controls.Add(lbName);
+        tabResult.Controls.Add(lvProblems);
+        tabResult.Name = StringResources.Get(-512204958);
 
         // btnDescription
         resources.ApplyResources(btnDescription, StringResources.Get(-512204916));
@@ -967,7 +967,7 @@ public sealed class MainForm : Form
         tabDetails.ResumeLayout(false);
         tabDetails.PerformLayout();
         tabTest.ResumeLayout(false);
-        _tabResult.ResumeLayout(false);
+        tabResult.ResumeLayout(false);
         tabProductOK.ResumeLayout(false);
         tabProductOK.PerformLayout();
         tabProductFail.ResumeLayout(false);

@@ -304,9 +304,9 @@ namespace rennero.qr.quickaccess
             aproposDlg.SetEmail("contact@vendor.example");
             aproposDlg.SetLicence(Program.m_License);
 
-            System.Drawing.Bitmap d = new Bitmap(Resources.titre);
+            System.Drawing.Bitmap bitmap = new Bitmap(Resources.titre);
             System.IO.MemoryStream memory = new System.IO.MemoryStream();
-            d.Save(memory, System.Drawing.Imaging.ImageFormat.Jpeg);
+            bitmap.Save(memory, System.Drawing.Imaging.ImageFormat.Jpeg);
 
             System.Windows.Media.Imaging.BitmapImage image = new System.Windows.Media.Imaging.BitmapImage();
             image.BeginInit();
@@ -315,7 +315,7 @@ namespace rennero.qr.quickaccess
             // image the dialog expects.
             image.StreamSource = new System.IO.MemoryStream(memory.ToArray());
             image.EndInit();
-            d.Dispose();
+            bitmap.Dispose();
             memory.Dispose();
 
             aproposDlg.SetLogo(image);
@@ -410,15 +410,15 @@ namespace rennero.qr.quickaccess
 
             // Index 0 is the placeholder put there by ResetFavoris. It is removed only after the
             // new entries are added, so the open submenu is never empty.
-            ToolStripMenuItem m_menuRecentMAJ = (ToolStripMenuItem)menuFavoris.DropDownItems[0];
+            ToolStripMenuItem menuMAJ = (ToolStripMenuItem)menuFavoris.DropDownItems[0];
 
             ToolStripMenuItem menuPersonnaliser = new ToolStripMenuItem();
             menuPersonnaliser.Text = Resources.txtPersonnaliser;
             menuPersonnaliser.Click += new EventHandler(menuPersonnaliserFavoris_Click);
             menuFavoris.DropDownItems.Add(menuPersonnaliser);
 
-            if (m_menuRecentMAJ != null)
-                menuFavoris.DropDownItems.Remove(m_menuRecentMAJ);
+            if (menuMAJ != null)
+                menuFavoris.DropDownItems.Remove(menuMAJ);
 
             if (m_libraryFavoris.Liste == null)
                 return;
@@ -458,7 +458,7 @@ namespace rennero.qr.quickaccess
 
             m_libraryRecents.ImportListe("recents");
             
-            ToolStripMenuItem m_menuRecentMAJ = (ToolStripMenuItem)menuRecents.DropDownItems[0];
+            ToolStripMenuItem menuMAJ = (ToolStripMenuItem)menuRecents.DropDownItems[0];
 
             // An empty or missing list shows a single text entry, and the generated flag stays
             // false.
@@ -466,8 +466,8 @@ namespace rennero.qr.quickaccess
             {
                 menuRecents.DropDownItems.Add(Properties.Resources.AucunQuestionnaire);
 
-                if (m_menuRecentMAJ != null)
-                    menuRecents.DropDownItems.Remove(m_menuRecentMAJ);
+                if (menuMAJ != null)
+                    menuRecents.DropDownItems.Remove(menuMAJ);
 
                 this.Cursor = Cursors.Default;
                 return;
@@ -482,8 +482,8 @@ namespace rennero.qr.quickaccess
                 menuRecents.DropDownItems.Add(item);
             }
 
-            if (m_menuRecentMAJ != null)
-                menuRecents.DropDownItems.Remove(m_menuRecentMAJ);
+            if (menuMAJ != null)
+                menuRecents.DropDownItems.Remove(menuMAJ);
 
             m_menuRecentGenere = true;
 

@@ -108,20 +108,20 @@ namespace rennero.qr.core.library
             idToUse = null;
 
             string addinpath = System.Environment.CurrentDirectory + "\\Plugins";
-            Collection<AddInToken> _addInTokens = null;
+            Collection<AddInToken> addInTokens = null;
 
             try
             {
                 // Rebuild refreshes the add-in store cache in the Plugins folder under the current
                 // directory; any failure here just means no plug-in is found.
                 AddInStore.Rebuild(addinpath);
-                _addInTokens = AddInStore.FindAddIns(typeof(LibraryManager), addinpath);
+                addInTokens = AddInStore.FindAddIns(typeof(LibraryManager), addinpath);
             }
             catch {}
 
-            if (_addInTokens != null)
+            if (addInTokens != null)
             {
-                foreach (AddInToken token in _addInTokens)
+                foreach (AddInToken token in addInTokens)
                 {
                     // Conduct a functional check for each AddIn.
                     LibraryManager vue = token.Activate<LibraryManager>(AddInSecurityLevel.Internet);

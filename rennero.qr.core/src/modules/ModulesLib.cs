@@ -214,11 +214,11 @@ namespace rennero.qr.core.modules
         {
             // Seul le dossier de cet assemblage, où la suite est installée, est cherché : un
             // programme du même nom dans le dossier de travail n'est jamais lancé.
-            string dir2 = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            string dossier = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
-            if (File.Exists(Path.Combine(dir2, commande)))
+            if (File.Exists(Path.Combine(dossier, commande)))
             {
-                cheminComplet = Path.Combine(dir2, commande);
+                cheminComplet = Path.Combine(dossier, commande);
                 return true;
             }
             else

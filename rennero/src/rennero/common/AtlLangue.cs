@@ -28,20 +28,20 @@ namespace rennero.common
 				this._path = path;
 			}
 		}
-		private List<AtlLangue.DETAILS_LANGUE> _colLangues;
+		private List<DETAILS_LANGUE> _colLangues;
 		private string _languageActive;
 		// WPF n'accepte qu'une redéfinition de la langue par défaut par type et par processus.
 		private static bool _langueWpfFixee;
 		public AtlLangue()
 		{
-			this._colLangues = new List<AtlLangue.DETAILS_LANGUE>();
+			this._colLangues = new List<DETAILS_LANGUE>();
 		}
 		public void ScanForLanguages(string path, string nomAssembly)
 		{
 			this._colLangues.Clear();
 			// en-US is always the first entry and has an empty path. It is listed even when
 			// scanning fails or finds nothing.
-			this._colLangues.Add(new AtlLangue.DETAILS_LANGUE("English (United State)", "en-US", string.Empty));
+			this._colLangues.Add(new DETAILS_LANGUE("English (United State)", "en-US", string.Empty));
 			if (!Directory.Exists(path))
 			{
 				AtlLogs.EcrireWarning("Erreur: le chemin est inexistant: " + path);
@@ -50,11 +50,10 @@ namespace rennero.common
 			try
 			{
 				// Each subdirectory of path is treated as a satellite-assembly culture folder.
-				string[] array = Directory.GetDirectories(path);
-				for (int i = 0; i < array.Length; i++)
+				string[] dossiers = Directory.GetDirectories(path);
+				for (int i = 0; i < dossiers.Length; i++)
 				{
-					string path2 = array[i];
-					this.ScanForLanguages_end(path2, nomAssembly);
+					this.ScanForLanguages_end(dossiers[i], nomAssembly);
 				}
 			}
 			catch (UnauthorizedAccessException accessException)
@@ -79,24 +78,23 @@ namespace rennero.common
 		{
 			try
 			{
-				string[] files = Directory.GetFiles(path);
-				string[] array = files;
-				for (int i = 0; i < array.Length; i++)
+				string[] fichiers = Directory.GetFiles(path);
+				for (int i = 0; i < fichiers.Length; i++)
 				{
-					string text = array[i];
+					string fichier = fichiers[i];
 					// Splitting on backslash relies on Windows-style paths. The second-to-last
 					// segment is the culture folder, for example "fr-FR" in
 					// ...\fr-FR\rennero.resources.dll.
-					string[] array2 = text.Split(new char[]
+					string[] segments = fichier.Split(new char[]
 					{
 						'\\'
 					});
-					if (array2[array2.Length - 1] == nomAssembly + ".resources.dll")
+					if (segments[segments.Length - 1] == nomAssembly + ".resources.dll")
 					{
 						// A folder name that is not a valid culture throws here. The general catch
 						// below then stops the scan of that folder only.
-						CultureInfo cultureInfo = new CultureInfo(array2[array2.Length - 2]);
-						this._colLangues.Add(new AtlLangue.DETAILS_LANGUE(cultureInfo.DisplayName, array2[array2.Length - 2], text));
+						CultureInfo cultureInfo = new CultureInfo(segments[segments.Length - 2]);
+						this._colLangues.Add(new DETAILS_LANGUE(cultureInfo.DisplayName, segments[segments.Length - 2], fichier));
 						AtlLogs.EcrireInfo("Ajout de la langue: " + cultureInfo.DisplayName);
 					}
 				}
@@ -130,7 +128,7 @@ namespace rennero.common
 					this._languageActive = culture;
 					// This sets the default Language of every FrameworkElement, so WPF bindings
 					// and formatting follow the chosen culture and not only the thread culture.
-					AtlLangue.FixerLangueWpf(CultureInfo.CurrentCulture.IetfLanguageTag);
+					FixerLangueWpf(CultureInfo.CurrentCulture.IetfLanguageTag);
 					return;
 				}
 				catch (Exception ex)
@@ -139,7 +137,7 @@ namespace rennero.common
 					Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 					Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 					this._languageActive = "en-US";
-					AtlLangue.FixerLangueWpf("en-US");
+					FixerLangueWpf("en-US");
 					return;
 				}
 			}
@@ -147,7 +145,7 @@ namespace rennero.common
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 			this._languageActive = "en-US";
-			AtlLangue.FixerLangueWpf("en-US");
+			FixerLangueWpf("en-US");
 		}
 		/// <summary>
 		/// Seul le premier appel fixe la langue par défaut de WPF ; les suivants ne changent que
@@ -155,18 +153,18 @@ namespace rennero.common
 		/// </summary>
 		private static void FixerLangueWpf(string langue)
 		{
-			if (!AtlLangue._langueWpfFixee)
+			if (!_langueWpfFixee)
 			{
 				FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage(langue)));
-				AtlLangue._langueWpfFixee = true;
+				_langueWpfFixee = true;
 			}
 		}
-		public AtlLangue.DETAILS_LANGUE[] GetLanguages()
+		public DETAILS_LANGUE[] GetLanguages()
 		{
 			// Returns a copy, so callers cannot change the internal list.
-			AtlLangue.DETAILS_LANGUE[] array = new AtlLangue.DETAILS_LANGUE[this._colLangues.Count];
-			this._colLangues.CopyTo(array);
-			return array;
+			DETAILS_LANGUE[] langues = new DETAILS_LANGUE[this._colLangues.Count];
+			this._colLangues.CopyTo(langues);
+			return langues;
 		}
 		public string GetCurrentLanguage()
 		{

@@ -95,25 +95,20 @@ namespace rennero.common
         public static int GetAssemblyVersion(Assembly assembly)
         {
             Version version = assembly.GetName().Version;
-            int i = version.Major;
-            int j = version.Minor;
-            int @build = version.Build;
-            int hotfix = 0;
+            int build = version.Build;
 
             // Scaling short build numbers to three digits makes 2 read as 200 and 20 as 200.
             // Distinct builds can therefore share one code.
-            if (@build < 10)
+            if (build < 10)
             {
-                @build = @build * 100;
+                build = build * 100;
             }
-            else if (@build < 100)
+            else if (build < 100)
             {
-                @build = @build * 10;
+                build = build * 10;
             }
 
-            hotfix = (i * 10000) + (j * 1000) + (@build);
-
-            return hotfix;
+            return (version.Major * 10000) + (version.Minor * 1000) + build;
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace rennero.om.ui
 		{
 			if (disposing)
 			{
-				if (!(components == null))
+				if (components != null)
 				{
 					components.Dispose();
 				}
@@ -126,24 +126,24 @@ namespace rennero.om.ui
 		}
 		#endregion
 
-		private void cmdQuitter_Click(object e, EventArgs @as)
+		private void cmdQuitter_Click(object sender, EventArgs e)
 		{
 			this.Close();
 		}
 
-		private void cmdMiseAJour_Click(object e, EventArgs @as)
+		private void cmdMiseAJour_Click(object sender, EventArgs e)
 		{
             rennero.common.AtlOutilsCommun.LaunchUpdate(System.Globalization.CultureInfo.CurrentCulture.Name, false, "", false, true);
 			this.Close();
 		}
 
-		private void cmdSacOutil_Click(object e, EventArgs @as)
+		private void cmdSacOutil_Click(object sender, EventArgs e)
 		{
 			rennero.common.AtlOutilsCommun.LaunchRepair(System.Globalization.CultureInfo.CurrentCulture.Name, false, "", false, true);
 			this.Close();
 		}
 
-		private void cmdCDROM_Click(object e, EventArgs @as)
+		private void cmdCDROM_Click(object sender, EventArgs e)
 		{
 			if (cmdCDROM.Tag != null)
 			{

@@ -103,7 +103,7 @@ namespace rennero.qr.core.library
         private void SupprimerAction(object p)
         {
             string txtSupprimerMessage = Resources.txtMessageSupprimer;
-            string txtSupprimerTexte = Resources.txtTexteSupprimer; ;
+            string txtSupprimerTexte = Resources.txtTexteSupprimer;
             string txtSupprimerTitre = Resources.txtTitreSupprimer;
 
             DialogResult supprimerMessageReponse = AtlOutilsCommun.AtlMessageBoxQuestion(txtSupprimerTexte, txtSupprimerMessage, txtSupprimerTitre, IntPtr.Zero);
